@@ -1,0 +1,55 @@
+using System.Linq;
+using System.Windows;
+using QualaRex.Framework;
+using QualaRex.Trade.Interaction.Models;
+using QualaRex.WPF.Core;
+using QualaRex.WPF.Core.Interface;
+using QualaRex.WPF.Controls;
+using Prism.Services.Dialogs;
+
+namespace QualaRex.Trade.Order.QueryView
+{
+	/// <summary>
+	/// **********************
+	/// 
+	/// 文件名：QueryIPOMatchViewModel.cs
+	/// 功能：摇号查询
+	/// 
+	/// ***********************
+	/// </summary>
+	public class QueryIPOMatchViewModel : QueryViewBase<IPOMatchReportEx>
+	{
+		public QueryIPOMatchViewModel()
+		{
+		}
+
+		public override void Dispose()
+		{
+		}
+
+		/// <summary>
+		/// 查询
+		/// </summary>
+		protected override void OnQuery(object o)
+		{
+		    // Stops before base.OnQuery and before any request is sent when the check fails.
+		    if (!Checked()) return;
+
+			base.OnQuery(o);
+
+            IPOMatchReportEx.QueryHistory(Account.AccountId, Utils.ToyyyyMMdd000000000(BeginDate.Value),
+                Utils.ToyyyyMMdd000000000(EndDate.Value),
+				arg2 =>
+				{
+                    // Runs before the null check, so the delay is cleared even when no data
+                    // arrives.
+                    queryDelay.Delay(1);
+					if (arg2 == null)
+						return;
+
+					// Rows are shown in the order they were returned, with no sorting.
+					WPFHelper.Invoke(() => { this.ItemsSource = Utils.ToObservableCollection(Utils.ToList<IPOMatchReportEx>(arg2)); });
+				});
+		}
+	}
+}

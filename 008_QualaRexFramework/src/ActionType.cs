@@ -1,0 +1,8 @@
+namespace QualaRex.Framework {
+	public enum ActionType {
+		Add,
+		Update,
+		Remove,
+		Query
+	};
+}

@@ -1,0 +1,5 @@
+namespace QualaRex.Framework.Core {
+	public interface IChecked {
+		bool IsChecked { get; set; } //是否选中
+	}
+}

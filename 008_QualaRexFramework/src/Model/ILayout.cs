@@ -1,0 +1,5 @@
+namespace QualaRex.Framework.Model {
+	public interface ILayout {
+		void SaveLayout();
+	}
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Threading;
+
+namespace QualaRex.Framework
+{
+    public class ResponseReset
+    {
+        public List<object> Message { get; set; } = new List<object>();
+
+        public ResponseReset()
+        {
+            // An AutoResetEvent starting unsignaled: each Set releases one waiting thread and then
+            // resets itself.
+            ManualReset = new AutoResetEvent(false);
+        }
+
+        public AutoResetEvent ManualReset { get; set; }
+        public string Text { get; set; }
+        public Action<IEnumerable> Callback { get; set; }
+    }
+}
