@@ -3,6 +3,10 @@ namespace QualaRex.Framework {
 		Add,
 		Update,
 		Remove,
-		Query
+		Query,
+		None,
+		Action,
+		OrderBook,
+		RefreshAll
 	};
 }

@@ -439,6 +439,14 @@ namespace QualaRex.Framework
         #endregion
 
         #region IList
+        public static void AddRange<T>(this ObservableCollection<T> source, IEnumerable<T> list)
+        {
+            foreach (var tData in list)
+            {
+                source.Add(tData);
+            }
+        }
+
         /// <summary>
         /// Locks on source itself, which only orders writers that lock the same object.
         /// </summary>

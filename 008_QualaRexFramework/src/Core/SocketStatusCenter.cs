@@ -36,7 +36,7 @@ namespace QualaRex.Framework.Core
             return dicts;
         }
 
-        public void OnSubscribe(SocketStatusItem[] arg2)
+        public void OnSubscribe(params SocketStatusItem[] arg2)
         {
             foreach (SocketStatusItem item in arg2)
             {

@@ -269,6 +269,7 @@ namespace QualaRex.Common.Model
             OrderViewSet,
             StrategyOrderConfig,
             GeneralStrategySetInfo,
+            OpenMenus,
         }
         #endregion
     }
