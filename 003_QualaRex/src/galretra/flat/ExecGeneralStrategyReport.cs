@@ -16,7 +16,7 @@ public struct ExecGeneralStrategyReport : IFlatbufferObject
 {
   private Table __p;
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
-  public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_22_10_26(); }
+  public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static ExecGeneralStrategyReport GetRootAsExecGeneralStrategyReport(ByteBuffer _bb) { return GetRootAsExecGeneralStrategyReport(_bb, new ExecGeneralStrategyReport()); }
   public static ExecGeneralStrategyReport GetRootAsExecGeneralStrategyReport(ByteBuffer _bb, ExecGeneralStrategyReport obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }

@@ -9,7 +9,7 @@ public struct QueryOrderReportDetailRequest : IFlatbufferObject
 {
   private Table __p;
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
-  public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_22_10_26(); }
+  public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static QueryOrderReportDetailRequest GetRootAsQueryOrderReportDetailRequest(ByteBuffer _bb) { return GetRootAsQueryOrderReportDetailRequest(_bb, new QueryOrderReportDetailRequest()); }
   /// <summary>
   /// The root's first 4 bytes hold an offset relative to the buffer position, so the table starts

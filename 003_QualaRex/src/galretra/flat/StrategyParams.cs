@@ -13,7 +13,7 @@ public struct StrategyParams : IFlatbufferObject
 {
   private Table __p;
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
-  public static void ValidateVersion() => FlatBufferConstants.FLATBUFFERS_22_10_26();
+  public static void ValidateVersion() => FlatBufferConstants.FLATBUFFERS_25_2_10();
   public static StrategyParams GetRootAsStrategyParams(ByteBuffer _bb) { return GetRootAsStrategyParams(_bb, new StrategyParams()); }
   public static StrategyParams GetRootAsStrategyParams(ByteBuffer _bb, StrategyParams obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }

@@ -9,7 +9,7 @@ public struct TwoMarketTransferCashReport : IFlatbufferObject
 {
   private Table __p;
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
-  public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_22_10_26(); }
+  public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static TwoMarketTransferCashReport GetRootAsTwoMarketTransferCashReport(ByteBuffer _bb) { return GetRootAsTwoMarketTransferCashReport(_bb, new TwoMarketTransferCashReport()); }
   public static TwoMarketTransferCashReport GetRootAsTwoMarketTransferCashReport(ByteBuffer _bb, TwoMarketTransferCashReport obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }

@@ -9,7 +9,7 @@ public struct TwoMarketTransferCashRequest : IFlatbufferObject
 {
   private Table __p;
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
-  public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_22_10_26(); }
+  public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static TwoMarketTransferCashRequest GetRootAsTwoMarketTransferCashRequest(ByteBuffer _bb) { return GetRootAsTwoMarketTransferCashRequest(_bb, new TwoMarketTransferCashRequest()); }
   /// <summary>
   /// The first four bytes at the buffer's position hold the root table's offset relative to that

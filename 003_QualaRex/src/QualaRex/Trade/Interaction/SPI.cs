@@ -1,20 +1,12 @@
 using QualaRex.Framework;
-using QualaRex.Framework.Context;
 using QualaRex.Framework.Core;
-using QualaRex.Framework.Converter;
-using QualaRex.Framework.Helper;
 using QualaRex.Framework.Log;
 using QualaRex.Framework.Model;
-using QualaRex.Framework.NativeImp;
-using QualaRex.Framework.Network;
-using QualaRex.Framework.Utilities;
 using QualaRex.Interaction;
 using QualaRex.Interaction.Core;
 using QualaRex.Interaction.Models;
 using QualaRex.Model.Models;
-using QualaRex.Trade.Interaction.Annotations;
 using QualaRex.Trade.Interaction.Models;
-using QualaRex.Trade.Interaction.PublicModels;
 using galretra;
 using galretra.flat;
 using Google.FlatBuffers;
@@ -27,6 +19,12 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using QualaRex.Framework.AutoQueue;
+using QueryAccountCashReport = galretra.QueryAccountCashReport;
+using TmFundTransferOrderReportList = galretra.TmFundTransferOrderReportList;
+using TwoMarketTransferCashReport = galretra.TwoMarketTransferCashReport;
+using PositionReport = galretra.PositionReport;
+using PositionReportList = galretra.PositionReportList;
+using OrderReport = galretra.OrderReport;
 
 namespace QualaRex.Trade.Interaction
 {

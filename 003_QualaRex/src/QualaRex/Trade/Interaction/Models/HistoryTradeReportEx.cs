@@ -6,6 +6,7 @@ using galretra;
 using galretra.flat;
 using System;
 using System.Collections.Generic;
+using QueryHistoryTradeRequest = galretra.flat.QueryHistoryTradeRequest;
 
 namespace QualaRex.Trade.Interaction.Models {
     ///<summary>

@@ -145,14 +145,10 @@ namespace QualaRex.Trade.Interaction.Models
         }
 
         /// <summary>
-        /// A null report is ignored, leaving every field unchanged. Status is copied directly here,
-        /// with no priority check.
+        /// Status is copied directly here, with no priority check.
         /// </summary>
         public void Set(galretra.flat.OrderReport item)
         {
-            if (item == null)
-                return;
-
             this.Account = item.Account;
             this.ClientOrderId = item.ClientOrderId;
             this.OrderId = item.OrderId;
@@ -161,17 +157,17 @@ namespace QualaRex.Trade.Interaction.Models
             this.BasketId = item.BasketId;
             // OrderStatus is assigned twice in this method. Both assignments use the same source
             // value.
-            this.OrderStatus = item.OrderStatus;
+            this.OrderStatus = (galretra.OrdStatus)item.OrderStatus;
             this.Symbol = item.Symbol;
-            this.Market = item.Market;
-            this.Side = item.Side;
-            this.OpenClose = item.OpenClose;
+            this.Market = (galretra.Market)item.Market;
+            this.Side = (galretra.Side)item.Side;
+            this.OpenClose = (galretra.OpenClose)item.OpenClose;
             this.OrderQty = item.OrderQty;
-            this.OrderType = item.OrderType;
+            this.OrderType = (galretra.OrdType)item.OrderType;
             this.Price = item.Price;
-            this.BusinessType = item.BusinessType;
-            this.CreditPositionType = item.CreditPositionType;
-            this.OrderLotType = item.OrderLotType;
+            this.BusinessType = (galretra.BusinessType)item.BusinessType;
+            this.CreditPositionType = (galretra.CreditPositionType)item.CreditPositionType;
+            this.OrderLotType = (galretra.OrderLotType)item.OrderLotType;
             this.CounterAccount = item.CounterAccount;
             this.ContractId = item.ContractId;
             this.IsCovered = item.IsCovered;
@@ -184,7 +180,7 @@ namespace QualaRex.Trade.Interaction.Models
             this.SecurityAccount = item.SecurityAccount;
             this.AvgPrice = item.AvgPrice;
             this.GrossTradeAmt = item.GrossTradeAmt;
-            this.OrderStatus = item.OrderStatus;
+            this.OrderStatus = (galretra.OrdStatus)item.OrderStatus;
             this.RejectNo = item.RejectNo;
             this.SetOtherInfo();
         }
