@@ -19,10 +19,7 @@ using System.Collections.ObjectModel;
 using QualaRex.WPF.Model;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
-using Prism.Events;
 using System.Windows.Controls.Primitives;
-using QualaRex.WPF.Core.Event;
-using QualaRex.WPF.Controls.AppToaster;
 using Prism.Commands;
 using QualaRex.Framework.Core;
 
@@ -44,9 +41,6 @@ namespace QualaRex.WPF.Controls
         {
             InitializeComponent();
 
-            //重置DataContext
-            DataContext = this;
-
             //窗体加载完成时
             Loaded += MainWindow_Loaded;
 
@@ -65,6 +59,8 @@ namespace QualaRex.WPF.Controls
             // the first change event arrives.
             Instance_SocketStatusItemChanged();
 
+            //重置DataContext
+            DataContext = this;
 
             // Only the date-change watcher starts here. The idle-lock watcher starts only when
             // StartLockWindowThread is called.
@@ -369,7 +365,7 @@ namespace QualaRex.WPF.Controls
                 PackageLog();
             });
 
-            Process.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log"));
+            Process.Start(new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log")) { UseShellExecute = true });
         }
 
         /// <summary>
@@ -496,13 +492,13 @@ namespace QualaRex.WPF.Controls
                 }
                 // All returns true for an empty list, so with no connections registered the
                 // overall state is Ready.
-                if (SocketStatusSource.All(x => x.SocketState == SocketState.Ready))
+                if (SocketStatusSource.All(x => x.SocketState == SocketState.ConnectedSocketState))
                 {
-                    AllSocketState = SocketState.Ready;
+                    AllSocketState = SocketState.ConnectedSocketState;
                 }
                 else
                 {
-                    AllSocketState = SocketState.Error;
+                    AllSocketState = SocketState.DisConnectedSocketState;
                 }
             });
         }

@@ -230,7 +230,7 @@ namespace QualaRex.WPF.Core
 
         public void SetMenuDicts(Dictionary<long, MenuInfo> menuDicts)
         {
-            if (MenuDicts == null)
+            if (menuDicts == null)
             {
                 return;
             }
