@@ -1,0 +1,388 @@
+// Stand-in for the native dalretix SDK and the trading server behind it; not the real library.
+// The ADMINApi/GALRETRAApi entries: a plain in-memory server. Logins are answered, orders go into an
+// order book and can be cancelled, typed queries answer their list callback from that book, FlatBuffers
+// messages go to DalretixStandIn.MessageHook. Every callback runs on one background thread, in order.
+namespace galretra {
+
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using H = System.Runtime.InteropServices.HandleRef;
+using P = System.IntPtr;
+
+/// <summary>
+/// The FlatBuffers side of the stand-in server. Send, Query, RouteSend and MarketSend hand the message
+/// type and bytes to MessageHook; each reply it returns (message type, bytes) is delivered through
+/// OnUndefineMessage. With no hook, or a null result, there is no reply, as from a server that does not
+/// know the message. Tests set it to play the server.
+/// </summary>
+public static class DalretixStandIn {
+  public static Func<short, byte[], IEnumerable<KeyValuePair<short, byte[]>>> MessageHook;
+}
+
+internal partial class dalretix_csharpPINVOKE {
+
+  /// <summary>State of one api: the registered Spis, the trader api inside an ADMINApi, the order book.</summary>
+  internal sealed class Server {
+    public P Spi, MSpi, Trader;
+    public readonly List<P> Orders = new List<P>();
+    public long Seq;
+    public short LoginSeq;
+  }
+
+  // Spi slots, as ADMINSpi/GALRETRASpi number their delegates (0-35), and MARKETSpi (0-4).
+  const int OnSocketStatus = 0, OnLogin = 1, OnLoginAlgo = 2, OnLogout = 3, OnOrderEvent = 4, OnAlgoOrderEvent = 5,
+    OnAlgoReject = 6, OnCancelReject = 10, OnTransferCash = 11, OnTwoMarketTransferCash = 12, OnQueryBalance = 13,
+    OnQueryOrder = 14, OnQueryPosition = 15, OnQueryTrade = 16, OnAlgoParentOrder = 17, OnQueryTmFundTransferOrder = 18,
+    OnQueryAccountCash = 19, OnQueryTradingSecurity = 20, OnQueryNonTradingSecurity = 21,
+    OnQueryClientSecurityAccount = 23, OnIPOQuota = 24, OnQueryClientAccount = 25, OnUndefineMessage = 26,
+    OnStrategyList = 29, OnStrategyInit = 30, OnStrategyAction = 31, OnStrategyUpdate = 32,
+    OnTraStrategyTemplateAction = 33, OnExecStrategyList = 34, OnQueryTraStrategyTemplate = 35;
+  const int OnMarketSubscribe = 1, OnMarketUnSubscribe = 2, OnMarketUndefineMessage = 4;
+
+  const int RejectUnknownOrder = 100, RejectFinishedOrder = 101;
+
+  // ---- the callback thread: one queue, one background worker, callbacks in the order they were posted.
+
+  static readonly BlockingCollection<Action> callbacks = new BlockingCollection<Action>();
+  static readonly Thread callbackThread = StartCallbackThread();
+  static long msgId;
+
+  static Thread StartCallbackThread() {
+    Thread t = new Thread(() => {
+      foreach (Action a in callbacks.GetConsumingEnumerable()) {
+        try {
+          a();
+        } catch (Exception e) {
+          Exception inner = e is TargetInvocationException && e.InnerException != null ? e.InnerException : e;
+          Console.Error.WriteLine("dalretix stand-in: a callback threw: " + inner);
+        }
+      }
+    });
+    t.IsBackground = true;
+    t.Name = "dalretix callbacks";
+    t.Start();
+    return t;
+  }
+
+  /// <summary>
+  /// Queues a callback to slot of the Spi with these arguments, which the stand-in frees once the
+  /// callback returns (the wrappers do not own them), except the last when calleeOwnsLast: the
+  /// OnUndefineMessage buffer, which its UCharVector wrapper owns. A slot the Spi did not override
+  /// gets nothing, as the empty C++ default.
+  /// </summary>
+  static void Post(P spi, int slot, bool calleeOwnsLast, params P[] args) {
+    callbacks.Add(() => {
+      Delegate d = null;
+      Obj o;
+      if (spi != P.Zero && objs.TryGetValue(spi, out o) && o.Cb != null && slot < o.Cb.Length)
+        d = o.Cb[slot];
+      try {
+        if (d != null)
+          d.DynamicInvoke(args.Cast<object>().ToArray());
+      } finally {
+        Free((d != null && calleeOwnsLast ? args.Take(args.Length - 1) : args).Cast<object>());
+      }
+    });
+  }
+
+  static void Post(P spi, int slot, P arg) {
+    Post(spi, slot, false, arg);
+  }
+
+  // ---- helpers
+
+  static Server Srv(H h) {
+    Server s = O(h).Api;
+    if (s == null)
+      throw new InvalidOperationException("dalretix: not an api object");
+    return s;
+  }
+
+  static P NewApi(Server s) {
+    Obj o = new Obj();
+    o.Api = s;
+    return New(o);
+  }
+
+  static P CreateAdmin() {
+    Server s = new Server();
+    s.Trader = NewApi(s);
+    return NewApi(s);
+  }
+
+  static int Call(H api, Action<Server> serve) {
+    Server s = Srv(api);
+    if (s.Spi == P.Zero)
+      return (int)ErrorCode.ERROR_NULL_SPI;
+    serve(s);
+    return (int)ErrorCode.CORRECT;
+  }
+
+  /// <summary>Checks the request and the Spi, then serves; the request is read before this returns.</summary>
+  static int Call(H api, H request, Action<Server, P> serve) {
+    if (request.Handle == P.Zero)
+      return (int)ErrorCode.ERROR_NULL_PARAMETERS;
+    return Call(api, s => serve(s, request.Handle));
+  }
+
+  static int CallMarket(H api, H request, int slot) {
+    Server s = Srv(api);
+    if (request.Handle == P.Zero)
+      return (int)ErrorCode.ERROR_NULL_PARAMETERS;
+    if (s.MSpi == P.Zero)
+      return (int)ErrorCode.ERROR_NULL_SPI;
+    Post(s.MSpi, slot, NewF("requestId", Get<long>(request.Handle, "requestId")));
+    return (int)ErrorCode.CORRECT;
+  }
+
+  static long Now() {
+    return long.Parse(DateTime.Now.ToString("yyyyMMddHHmmssfff"));
+  }
+
+  static long Today() {
+    return long.Parse(DateTime.Now.ToString("yyyyMMdd"));
+  }
+
+  static void SetF(P p, params object[] kv) {
+    for (int i = 0; i < kv.Length; i += 2)
+      Set(p, (string)kv[i], kv[i + 1]);
+  }
+
+  /// <summary>A query answer: the request id, success, last page, and the given reports (now its own).</summary>
+  static P List(P request, bool history, IEnumerable<P> reports) {
+    Obj vector = new Obj();
+    vector.L = reports.Cast<object>().ToList();
+    return NewF("requestId", Get<long>(request, "requestId"), "isSuccess", true, "isLast", true, "isHistory", history,
+      "text", "", "totalCount", (long)vector.L.Count, "reports", New(vector));
+  }
+
+  static P List(P request, bool history = false) {
+    return List(request, history, new P[0]);
+  }
+
+  /// <summary>Answer to a strategy request: request and user id echoed, success.</summary>
+  static P Ack(P request) {
+    return NewF("requestId", Get<long>(request, "requestId"), "userId", Get<long>(request, "userId"), "isSuccess", true,
+      "isLast", true, "text", "");
+  }
+
+  /// <summary>Copies of the booked orders matching the request's account, orderId and clientOrderId (0 = any).</summary>
+  static IEnumerable<P> Book(Server s, P request) {
+    long account = Get<long>(request, "account"), orderId = Get<long>(request, "orderId");
+    long clientOrderId = Get<long>(request, "clientOrderId");
+    P[] orders;
+    lock (s)
+      orders = s.Orders.ToArray();
+    return orders.Where(o => (account == 0 || Get<long>(o, "account") == account)
+        && (orderId == 0 || Get<long>(o, "orderId") == orderId)
+        && (clientOrderId == 0 || Get<long>(o, "clientOrderId") == clientOrderId))
+      .Select(Clone).ToList();
+  }
+
+  /// <summary>FlatBuffers messages: the hook plays the server; its replies come back through OnUndefineMessage.</summary>
+  static int Relay(H api, int msgType, H buffer, bool market) {
+    Server s = Srv(api);
+    if (buffer.Handle == P.Zero)
+      return (int)ErrorCode.ERROR_NULL_PARAMETERS;
+    P spi = market ? s.MSpi : s.Spi;
+    if (spi == P.Zero)
+      return (int)ErrorCode.ERROR_NULL_SPI;
+    Obj b = O(buffer);
+    byte[] bytes;
+    lock (b)
+      bytes = VL(b).Select(Cv<byte>).ToArray();
+    Func<short, byte[], IEnumerable<KeyValuePair<short, byte[]>>> hook = DalretixStandIn.MessageHook;
+    if (hook == null)
+      return (int)ErrorCode.CORRECT;
+    List<KeyValuePair<short, byte[]>> replies;
+    try {
+      replies = (hook((short)msgType, bytes) ?? Enumerable.Empty<KeyValuePair<short, byte[]>>()).ToList();
+    } catch (Exception e) {
+      Console.Error.WriteLine("dalretix stand-in: MessageHook threw: " + e);
+      return (int)ErrorCode.ERROR_UNKNOWN_REASONS;
+    }
+    foreach (KeyValuePair<short, byte[]> reply in replies) {
+      byte[] body = reply.Value ?? new byte[0];
+      P header = NewF("MsgType", reply.Key, "BodyLegLen", body.Length, "BodyTotalLen", body.Length,
+        "MsgId", Interlocked.Increment(ref msgId));
+      Obj vector = new Obj();
+      vector.L = body.Cast<object>().ToList();
+      Post(spi, market ? OnMarketUndefineMessage : OnUndefineMessage, true, header, New(vector));
+    }
+    return (int)ErrorCode.CORRECT;
+  }
+
+  // ---- ADMINApi
+
+  public static P ADMINApi_CreateApi__SWIG_0(string a, int b, bool c) => CreateAdmin();
+  public static P ADMINApi_CreateApi__SWIG_1(string a, int b) => CreateAdmin();
+  public static P ADMINApi_CreateApi__SWIG_2(string a) => CreateAdmin();
+  public static P ADMINApi_CreateApi__SWIG_3() => CreateAdmin();
+  public static P ADMINApi_TraderApi_get(H h) => Srv(h).Trader;
+  public static void ADMINApi_TraderApi_set(H h, H a) => Srv(h).Trader = a.Handle;
+  public static void ADMINApi_RegisterSpi__SWIG_0(H h, H a) => Srv(h).Spi = a.Handle;
+  public static void ADMINApi_RegisterSpi__SWIG_1(H h, H a) => Srv(h).MSpi = a.Handle;
+  public static void ADMINApi_Release(H h) { }
+  public static int ADMINApi_Send(H h, int a, H b) => Relay(h, a, b, false);
+  public static int ADMINApi_Query(H h, int a, H b) => Relay(h, a, b, false);
+  public static int ADMINApi_RouteSend__SWIG_0(H h, int a, H b) => Relay(h, a, b, false);
+  public static int ADMINApi_RouteSend__SWIG_1(H h, int a, H b, H c) => Relay(h, a, b, false);
+  public static int ADMINApi_MarketSend(H h, int a, H b) => Relay(h, a, b, true);
+  public static string ADMINApi_Encrypt(H h, string a) => Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(a ?? ""));
+  public static string ADMINApi_Decrypt(H h, string a) {
+    try {
+      return System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(a ?? ""));
+    } catch (FormatException) {
+      return a;
+    }
+  }
+  public static int ADMINApi_ConnectMarket(H h, string a, string b) {
+    Server s = Srv(h);
+    if (s.MSpi == P.Zero)
+      return (int)ErrorCode.ERROR_NULL_SPI;
+    Post(s.MSpi, OnSocketStatus, NewF("socketState", SocketState.ConnectedSocketState, "socketType", SocketType.MarketServer));
+    return (int)ErrorCode.CORRECT;
+  }
+  public static int ADMINApi_SubMarket(H h, H a) => CallMarket(h, a, OnMarketSubscribe);
+  public static int ADMINApi_UnSubMarket(H h, H a) => CallMarket(h, a, OnMarketUnSubscribe);
+  public static int ADMINApi_StrategyInit(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnStrategyInit, Ack(q)));
+  public static int ADMINApi_StrategyAction(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnStrategyAction, Ack(q)));
+  public static int ADMINApi_StrategyUpdate(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnStrategyUpdate, Ack(q)));
+  public static int ADMINApi_TraStrategyTemplateAction(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnTraStrategyTemplateAction, Ack(q)));
+  public static int ADMINApi_QueryStrategyList(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnStrategyList, Ack(q)));
+  public static int ADMINApi_QueryExecStrategyList(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnExecStrategyList, Ack(q)));
+  public static int ADMINApi_QueryTraStrategyTemplate(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnQueryTraStrategyTemplate, Ack(q)));
+  public static int ADMINApi_StrategyHeartBeat(H h) => (int)ErrorCode.CORRECT;
+  public static P ADMINApi_GetAccountInfo(H h, long a) => NewF("account", a);
+  public static string ADMINApi_GetLoginSite(H h) => "";
+
+  // ---- GALRETRAApi (also the TraderApi of an ADMINApi, sharing its server)
+
+  public static P GALRETRAApi_CreateApi__SWIG_0(string a, int b, bool c) => NewApi(new Server());
+  public static P GALRETRAApi_CreateApi__SWIG_1(string a, int b) => NewApi(new Server());
+  public static P GALRETRAApi_CreateApi__SWIG_2(string a) => NewApi(new Server());
+  public static P GALRETRAApi_CreateApi__SWIG_3() => NewApi(new Server());
+  public static void GALRETRAApi_RegisterSpi(H h, H a) => Srv(h).Spi = a.Handle;
+  public static void GALRETRAApi_Release(H h) { }
+  public static void GALRETRAApi_SetThreadParam(H h, H a) { }
+  public static void GALRETRAApi_SetCallbackMode(H h, int a) { }
+  public static void GALRETRAApi_SetCacheSize(H h, int a) { }
+  public static void GALRETRAApi_SetEncoding(H h, int a) { }
+  public static string GALRETRAApi_GetErrorMsg(H h, int a) => ((ErrorCode)a).ToString();
+  public static string GALRETRAApi_GetVersion(H h) => "dalretix stand-in";
+  public static string GALRETRAApi_GetInternetAddress(H h) => "127.0.0.1";
+
+  /// <summary>
+  /// Connects (socket status: connected, trade server), then answers OnLogin. A client id of 0 or less,
+  /// or an empty password, is refused; otherwise loginSeq counts the logins of this api from 1.
+  /// </summary>
+  public static int GALRETRAApi_Login(H h, H a) => Call(h, a, (s, q) => {
+    int clientId = Get<int>(q, "clientId");
+    bool ok = clientId > 0 && Get<string>(q, "password").Length > 0;
+    short seq = 0;
+    if (ok)
+      lock (s)
+        seq = ++s.LoginSeq;
+    Post(s.Spi, OnSocketStatus, NewF("socketState", SocketState.ConnectedSocketState, "socketType", SocketType.TradeServer));
+    Post(s.Spi, OnLogin, NewF("clientId", clientId, "success", ok, "loginSeq", seq, "text", ok ? "" : "用户名或密码错误"));
+  });
+
+  public static int GALRETRAApi_Logout(H h) => Call(h, s => Post(s.Spi, OnLogout, New()));
+  public static int GALRETRAApi_LoginAlgo(H h) => Call(h, s => Post(s.Spi, OnLoginAlgo, New()));
+
+  /// <summary>The order joins the book as NEW (nothing is ever filled) and OnOrderEvent reports it.</summary>
+  public static int GALRETRAApi_PlaceOrder(H h, H a) => Call(h, a, (s, q) => {
+    P order = Clone(q);
+    long now = Now(), id = Interlocked.Increment(ref s.Seq);
+    SetF(order, "orderId", id, "orderStatus", OrdStatus.NEW, "cumQty", 0L, "leavesQty", Get<long>(order, "orderQty"),
+      "avgPrice", 0.0, "grossTradeAmt", 0.0, "orderTime", now, "transactTime", now, "tradingDay", Today());
+    lock (s)
+      s.Orders.Add(order);
+    Post(s.Spi, OnOrderEvent, Clone(order));
+  });
+
+  /// <summary>
+  /// Finds the order by origOrderId, else by origClientOrderId. An open order (NEW, PARTIALLY_FILLED)
+  /// becomes CANCELED and OnOrderEvent reports it; otherwise OnCancelReject says why.
+  /// </summary>
+  public static int GALRETRAApi_CancelOrder(H h, H a) => Call(h, a, (s, q) => {
+    long origOrderId = Get<long>(q, "origOrderId"), origClientOrderId = Get<long>(q, "origClientOrderId");
+    P order = P.Zero;
+    int status = (int)OrdStatus.UNKNOWN_STATUS;
+    bool canceled = false;
+    lock (s) {
+      order = s.Orders.FirstOrDefault(o => origOrderId != 0 ? Get<long>(o, "orderId") == origOrderId
+        : origClientOrderId != 0 && Get<long>(o, "clientOrderId") == origClientOrderId);
+      if (order != P.Zero) {
+        status = Get<int>(order, "orderStatus");
+        canceled = status == (int)OrdStatus.NEW || status == (int)OrdStatus.PARTIALLY_FILLED;
+        if (canceled)
+          SetF(order, "orderStatus", OrdStatus.CANCELED, "leavesQty", 0L, "transactTime", Now());
+      }
+    }
+    if (canceled) {
+      Post(s.Spi, OnOrderEvent, Clone(order));
+      return;
+    }
+    bool known = order != P.Zero;
+    Post(s.Spi, OnCancelReject, NewF("account", known ? Get<long>(order, "account") : Get<long>(q, "account"),
+      "clientOrderId", Get<long>(q, "clientOrderId"),
+      "origOrderId", known ? Get<long>(order, "orderId") : origOrderId,
+      "origClientOrderId", known ? Get<long>(order, "clientOrderId") : origClientOrderId,
+      "basketId", Get<long>(q, "basketId"), "orderStatus", status, "transactTime", Now(),
+      "rejectNo", known ? RejectFinishedOrder : RejectUnknownOrder,
+      "rejectText", known ? "订单已结束，不能撤单" : "订单不存在"));
+  });
+
+  public static int GALRETRAApi_QueryOrder(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnQueryOrder, List(q, false, Book(s, q))));
+  public static int GALRETRAApi_QueryHistoryOrder(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnQueryOrder, List(q, true)));
+  public static int GALRETRAApi_QueryTrade(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnQueryTrade, List(q)));
+  public static int GALRETRAApi_QueryHistoryTrade(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnQueryTrade, List(q, true)));
+  public static int GALRETRAApi_QueryPosition(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnQueryPosition, List(q)));
+  public static int GALRETRAApi_QueryBalance(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnQueryBalance,
+    List(q, false, new[] { NewF("account", Get<long>(q, "account"), "tradingDay", Today()) })));
+  public static int GALRETRAApi_QueryAccountCash(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnQueryAccountCash,
+    NewF("requestId", Get<long>(q, "requestId"), "account", Get<long>(q, "account"),
+      "transferCashType", Get<int>(q, "transferCashType"), "isSuccess", true, "text", "")));
+  public static int GALRETRAApi_QueryTmFundTransferOrder(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnQueryTmFundTransferOrder, List(q)));
+  public static int GALRETRAApi_QueryTradingSecurity(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnQueryTradingSecurity, List(q)));
+  public static int GALRETRAApi_QueryNonTradingSecurity(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnQueryNonTradingSecurity, List(q)));
+  public static int GALRETRAApi_QueryAlgoParentOrder(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnAlgoParentOrder, List(q)));
+  public static int GALRETRAApi_QueryHistoryAlgoParentOrder(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnAlgoParentOrder, List(q, true)));
+  public static int GALRETRAApi_QueryClientSecurityAccount(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnQueryClientSecurityAccount, List(q)));
+  public static int GALRETRAApi_QueryIPOQuota(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnIPOQuota, List(q)));
+  public static int GALRETRAApi_QueryClientAccount(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnQueryClientAccount, List(q)));
+
+  /// <summary>Transfers are done at once: the report echoes the request with an order id, FILLED.</summary>
+  public static int GALRETRAApi_TransferCash(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnTransferCash,
+    NewF("clientOrderId", Get<long>(q, "clientOrderId"), "account", Get<long>(q, "account"), "orderId", Interlocked.Increment(ref s.Seq),
+      "status", OrdStatus.FILLED, "currency", Get<int>(q, "currency"), "side", Get<int>(q, "side"),
+      "transferAmount", Get<double>(q, "transferAmount"), "transactTime", Now())));
+  public static int GALRETRAApi_TwoMarketTransferCash(H h, H a) => Call(h, a, (s, q) => {
+    P report = Clone(q);
+    SetF(report, "orderId", Interlocked.Increment(ref s.Seq), "status", OrdStatus.FILLED, "transactTime", Now());
+    Post(s.Spi, OnTwoMarketTransferCash, report);
+  });
+
+  /// <summary>The algo platform is not played: parent orders are acknowledged, actions on them refused.</summary>
+  public static int GALRETRAApi_PlaceAlgoOrder(H h, H a) => Call(h, a, (s, q) => {
+    P report = Clone(q);
+    SetF(report, "orderId", Interlocked.Increment(ref s.Seq), "transactTime", Now());
+    Post(s.Spi, OnAlgoOrderEvent, report);
+  });
+  public static int GALRETRAApi_AlgoAction(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnAlgoReject,
+    NewF("account", Get<long>(q, "account"), "clientOrderId", Get<long>(q, "clientOrderId"),
+      "origClientOrderId", Get<long>(q, "origClientOrderId"), "origOrderId", Get<long>(q, "origOrderId"),
+      "actionType", Get<int>(q, "actionType"), "rejectText", "算法母单不存在", "transactTime", Now())));
+
+  // ---- module functions (dalretix_csharp.cs)
+
+  public static int UNNULL_get() => 0;
+  public static void kmemcpy(H h, H a, uint b) { }
+}
+
+}
