@@ -14,7 +14,16 @@ namespace QualaRex.WPF.Core
     /// A subclass's OnQuery checks the input (Checked), calls base.OnQuery, sends its request and, in
     /// the answer, calls queryDelay.Delay(1) and sets ItemsSource.
     /// </summary>
-    public class QueryViewBase<T> : NotifyPropertyChanged, IDisposable
+    public abstract class QueryViewBase : NotifyPropertyChanged
+    {
+        /// <summary>
+        /// 账户来源: set once at start-up by the program, which knows the trading accounts; shared
+        /// by every query screen.
+        /// </summary>
+        public static Func<IEnumerable<IAccount>> AccountsProvider { get; set; }
+    }
+
+    public class QueryViewBase<T> : QueryViewBase, IDisposable
     {
         /// <summary>
         /// 查询超时(毫秒): a query with no answer frees the screen after this long.
@@ -53,10 +62,6 @@ namespace QualaRex.WPF.Core
             }
         }
 
-        /// <summary>
-        /// 账户来源: set once at start-up by the program, which knows the trading accounts.
-        /// </summary>
-        public static Func<IEnumerable<IAccount>> AccountsProvider { get; set; }
 
         public ICommand QueryCommand { get; private set; }
 
