@@ -1154,7 +1154,11 @@ namespace galretra
         /// <summary>
         /// A-c确认新订单中（包括已报和申请报单两种状态）
         /// </summary>
-        PENDING_NEW
+        PENDING_NEW,
+        /// <summary>
+        /// 当日有效已结束
+        /// </summary>
+        DONE_FOR_DAY
     }
 
     /// <summary>

@@ -34,6 +34,9 @@ public class TradingSecurity : IData {
   public string name { set { dalretix_csharpPINVOKE.TradingSecurity_name_set(swigCPtr, value); } get { string ret = dalretix_csharpPINVOKE.TradingSecurity_name_get(swigCPtr); return ret; } }
   public string mdSymbol { set { dalretix_csharpPINVOKE.TradingSecurity_mdSymbol_set(swigCPtr, value); } get { string ret = dalretix_csharpPINVOKE.TradingSecurity_mdSymbol_get(swigCPtr); return ret; } }
   public Exchange exchange { set { dalretix_csharpPINVOKE.TradingSecurity_exchange_set(swigCPtr, (int)value); } get { Exchange ret = (Exchange)dalretix_csharpPINVOKE.TradingSecurity_exchange_get(swigCPtr); return ret; } }
+  public Market market { set { dalretix_csharpPINVOKE.TradingSecurity_market_set(swigCPtr, (int)value); } get { Market ret = (Market)dalretix_csharpPINVOKE.TradingSecurity_market_get(swigCPtr); return ret; } }
+  public SecurityCategory securityCategory { set { dalretix_csharpPINVOKE.TradingSecurity_securityCategory_set(swigCPtr, (int)value); } get { SecurityCategory ret = (SecurityCategory)dalretix_csharpPINVOKE.TradingSecurity_securityCategory_get(swigCPtr); return ret; } }
+  public SecuritySecCategory securitySecCategory { set { dalretix_csharpPINVOKE.TradingSecurity_securitySecCategory_set(swigCPtr, (int)value); } get { SecuritySecCategory ret = (SecuritySecCategory)dalretix_csharpPINVOKE.TradingSecurity_securitySecCategory_get(swigCPtr); return ret; } }
   public double tickSize { set { dalretix_csharpPINVOKE.TradingSecurity_tickSize_set(swigCPtr, value); } get { double ret = dalretix_csharpPINVOKE.TradingSecurity_tickSize_get(swigCPtr); return ret; } }
 
   public string tostring() {

@@ -1754,6 +1754,12 @@ internal partial class dalretix_csharpPINVOKE {
   public static void TradingSecurity_name_set(H h, string a) => S(h, a);
   public static string TradingSecurity_symbol_get(H h) => G<string>(h);
   public static void TradingSecurity_symbol_set(H h, string a) => S(h, a);
+  public static int TradingSecurity_market_get(H h) => G<int>(h);
+  public static void TradingSecurity_market_set(H h, int a) => S(h, a);
+  public static int TradingSecurity_securityCategory_get(H h) => G<int>(h);
+  public static void TradingSecurity_securityCategory_set(H h, int a) => S(h, a);
+  public static int TradingSecurity_securitySecCategory_get(H h) => G<int>(h);
+  public static void TradingSecurity_securitySecCategory_set(H h, int a) => S(h, a);
   public static double TradingSecurity_tickSize_get(H h) => G<double>(h);
   public static void TradingSecurity_tickSize_set(H h, double a) => S(h, a);
   public static string TradingSecurity_tostring(H h) => Str(h);

@@ -1,6 +1,5 @@
 using galretra;
 using QualaRex.Framework;
-using QualaRex.Framework.Context;
 using QualaRex.Framework.Log;
 using QualaRex.Interaction;
 using QualaRex.Interaction.Core;
@@ -69,7 +68,7 @@ namespace QualaRex.Trade.Interaction
             try
             {
                 var requestId = GetRequestID();
-                var res = new ResponseReset { Callback = x => DataContext.Publish(ActionType.OrderBook, x.ToArray<OrderReportEx>()) };
+                var res = new ResponseReset { Callback = x => Context.DataContext.Publish(ActionType.OrderBook, x.ToArray<OrderReportEx>()) };
                 ResponseDicts.TryAdd(requestId, res);
                 SendAPIMessage(new QueryOrderRequest { requestId = requestId, account = accountId });
             }
@@ -101,13 +100,64 @@ namespace QualaRex.Trade.Interaction
         /// </summary>
         public static void InitMarket()
         {
-            var quotationHost = NetCenter.GetQuotationURL();
-            var quotationSlaveHost = NetCenter.GetQuotationSlaveURL();
+            var quotationHost = Context.NetCenter.GetQuotationURL();
+            var quotationSlaveHost = Context.NetCenter.GetQuotationSlaveURL();
             marketSPI = new MarketSPI();
 
             // Registers the market handler on the same api instance that Init created.
             api.RegisterSpi(marketSPI);
             api.ConnectMarket(quotationHost, quotationSlaveHost);
+        }
+
+        /// <summary>
+        /// Logs in on the checked trade server and waits for the reply under the fixed key
+        /// long.MaxValue; a refused login throws with the server's text.
+        /// </summary>
+        public static void Login(int clientId, string pwd)
+        {
+            var serverNetItem = Context.NetCenter.GetServerNetItem();
+            if (serverNetItem == null)
+            {
+                throw new Exception("无法获取网络项");
+            }
+            string slave_url = string.Empty;
+            var slaveServerNetItem = Context.NetCenter.GetSlaveNetItem();
+            if (slaveServerNetItem != null)
+            {
+                slave_url = "tcp://" + slaveServerNetItem.IP + ":" + slaveServerNetItem.Port;
+            }
+            LoginRequest loginRequest = new LoginRequest()
+            {
+                mac = Context.MAC,
+                disk = Context.DISK,
+                ip = Context.IP,
+                nsv = (NetworkServiceVendor)serverNetItem.NetworkService,
+                clientId = clientId,
+                password = pwd,
+                loginURL = "tcp://" + serverNetItem.IP + ":" + serverNetItem.Port,
+                loginURLSlave = slave_url,
+                text = Context.TerminalInfo
+            };
+            var loginRes = RequestListAPI<LoginResponseEx>(long.MaxValue, loginRequest).FirstOrDefault();
+            if (!loginRes.IsSuccess)
+            {
+                throw new Exception(loginRes.Text);
+            }
+            Context.ClientID = loginRes.ClinetId;
+            Context.ServerName = loginRes.ServerName;
+            Context.P = Convert.ToBase64String(System.Text.Encoding.Default.GetBytes(pwd));
+            SetClientOrderIDSeed(loginRes.LoginSeq);
+        }
+
+        /// <summary>
+        /// 释放API
+        /// </summary>
+        public static void Release()
+        {
+            if (api != null)
+            {
+                api.TraderApi.Release();
+            }
         }
 
         public static long GetRequestID()
@@ -239,10 +289,10 @@ namespace QualaRex.Trade.Interaction
 
         public static void SendAPIMessage(object message)
         {
-            var err = ErrorCode.NONE;
+            var err = ErrorCode.CORRECT;
             var msgtype = message.GetType().Name;
             // Dispatch compares type names. A message of any other type is sent nowhere, err stays
-            // NONE, and the method returns without error.
+            // CORRECT, and the method returns without error.
             if (msgtype == typeof(LoginRequest).Name)
             {
                 var request = (LoginRequest)message;
@@ -311,7 +361,7 @@ namespace QualaRex.Trade.Interaction
 
             // Any nonzero code from the trader API is logged with the message type and then thrown
             // with the backend's own text.
-            if (err != ErrorCode.NONE)
+            if (err != ErrorCode.CORRECT)
             {
                 var errorMsg = api.TraderApi.GetErrorMsg(err);
                 LogHelper.Error(msgtype + ":" + errorMsg);
@@ -335,7 +385,7 @@ namespace QualaRex.Trade.Interaction
             {
                 try
                 {
-                    var err = ErrorCode.NONE;
+                    var err = ErrorCode.CORRECT;
                     if (apiType == APIType.Send)
                     {
                         err = api.Send((int)msgType, new UCharVector(buffer));
@@ -345,7 +395,7 @@ namespace QualaRex.Trade.Interaction
                         err = api.Query((int)msgType, new UCharVector(buffer));
                     }
 
-                    if (err != ErrorCode.NONE)
+                    if (err != ErrorCode.CORRECT)
                     {
                         throw new Exception(err.ToString());
                     }
@@ -371,7 +421,7 @@ namespace QualaRex.Trade.Interaction
                 try
                 {
                     var err = api.Query((int)msgType, new UCharVector(buffer));
-                    if (err != ErrorCode.NONE)
+                    if (err != ErrorCode.CORRECT)
                     {
                         throw new Exception(err.ToString());
                     }
@@ -390,6 +440,25 @@ namespace QualaRex.Trade.Interaction
         /// <summary>
         /// Always uses the Query path. The callback entry is never removed here.
         /// </summary>
+        /// <summary>
+        /// 行情通道发送
+        /// </summary>
+        public static void MarketSend(flat.MsgType msgType, byte[] buffer)
+        {
+            try
+            {
+                api.MarketSend((int)msgType, new UCharVector(buffer));
+            }
+            catch (Exception ex)
+            {
+                LogHelper.Error(ex.Message);
+            }
+            finally
+            {
+                LogHelper.Info($"[OUT][{msgType}]" + FlatBufferHelper.Log(msgType, buffer));
+            }
+        }
+
         public static void RequestWithCallback(flat.MsgType msgType, byte[] buffer, long requestId, Action<IEnumerable> callback)
         {
             var res = new ResponseReset { Callback = callback };

@@ -17,7 +17,7 @@ namespace QualaRex.Trade.Interaction
             base.OnSocketConnectStatusChanged(status);
             APILog.Log(status);
             //推送状态信息
-            SocketStatusCenter.Instance.OnSubscribe(new SocketStatusItem { SocketState = status.socketState, SocketType = status.socketType });
+            SocketStatusCenter.Instance.OnSubscribe(new SocketStatusItem { SocketState = (QualaRex.Framework.Model.SocketState)status.socketState, SocketType = (QualaRex.Framework.Model.SocketType)status.socketType });
         }
 
         public override void OnQuotation(Quotation quotation)

@@ -59,7 +59,7 @@ namespace QualaRex.Trade.Interaction
             }
             // With several worker threads, messages can be parsed out of order. Each request's
             // responses are collected in a shared ResponseReset.
-            queryQueue = new AutoQueue<ResolveQueryMsg>(x => OnQueryMessage(x), AutoQueueType.DedicatedThreadPool, queryCount);
+            queryQueue = new AutoQueue<ResolveQueryMsg>(x => OnQueryMessage(x), AutoQueueType.Random, queryCount);
         }
 
         public override void OnSystemError(SystemError systemError)
@@ -77,7 +77,7 @@ namespace QualaRex.Trade.Interaction
             // state and completes the request.
             AccountCashReportEx cashReport = new AccountCashReportEx(report);
             AccountCashReportEx[] reports = { cashReport };
-            DataContext.Add(reports);
+            Context.DataContext.Add(reports);
             SetResponse(report.requestId, true, report.isSuccess, report.text, reports);
             APILog.Log(report);
         }
@@ -106,9 +106,9 @@ namespace QualaRex.Trade.Interaction
                     reports[i] = new TwoMarketTransferCashReportEx(report.reports[i]);
                 }
 
-                // The array returned by DataContext.Add is sent in the response instead of the
+                // The array returned by Context.DataContext.Add is sent in the response instead of the
                 // freshly built one. It holds the stored instances.
-                TwoMarketTransferCashReportEx[] targetReports = DataContext.Add(reports);
+                TwoMarketTransferCashReportEx[] targetReports = Context.DataContext.Add(reports);
                 SetResponse(report.requestId, report.isLast, report.isSuccess, report.text, targetReports);
             }
             APILog.Log(report);
@@ -121,7 +121,7 @@ namespace QualaRex.Trade.Interaction
         {
             // A reject for an order that is not in DataContext is only logged. Nothing else
             // changes.
-            OrderReportEx orderEx = DataContext.FirstOrDefault<OrderReportEx>(cancelReject.origOrderId);
+            OrderReportEx orderEx = Context.DataContext.FirstOrDefault<OrderReportEx>(cancelReject.origOrderId);
             if (orderEx != null)
             {
                 orderEx.SetOrderStatus(cancelReject.orderStatus);
@@ -153,8 +153,8 @@ namespace QualaRex.Trade.Interaction
             // socket state and type.
             SocketStatusCenter.Instance.OnSubscribe(new SocketStatusItem(){}, new SocketStatusItem
             {
-                SocketState = status.socketState,
-                SocketType = status.socketType,
+                SocketState = (QualaRex.Framework.Model.SocketState)status.socketState,
+                SocketType = (QualaRex.Framework.Model.SocketType)status.socketType,
             });
         }
         /// <summary>
@@ -173,7 +173,7 @@ namespace QualaRex.Trade.Interaction
             TwoMarketTransferCashReportEx[] reports = new TwoMarketTransferCashReportEx[1];
             TwoMarketTransferCashReportEx transferCashReport = new TwoMarketTransferCashReportEx(report);
             // A pushed transfer only updates DataContext. It completes no request.
-            DataContext.Add(new TwoMarketTransferCashReportEx[]{transferCashReport});
+            Context.DataContext.Add(new TwoMarketTransferCashReportEx[]{transferCashReport});
             APILog.Log(report);
         }
         /// <summary>
@@ -191,7 +191,7 @@ namespace QualaRex.Trade.Interaction
                 log.Append(report.reports[i].tostring());
             }
 
-            NonTradingSecurityEx[] targetReports = DataContext.Add(reports);
+            NonTradingSecurityEx[] targetReports = Context.DataContext.Add(reports);
             SetResponse(report.requestId, report.isLast, report.isSuccess, report.text, targetReports);
 
             LogHelper.Info(string.Format("[IN ][NonTradingSecurityReport]:{{Count:{0},{1}}}", report.reports.Count, log));
@@ -207,7 +207,7 @@ namespace QualaRex.Trade.Interaction
                 reports[i] = new Security(report.reports[i]);
             }
 
-            Security[] targetReports = DataContext.Add(reports);
+            Security[] targetReports = Context.DataContext.Add(reports);
             SetResponse(report.requestId, report.isLast, report.isSuccess, report.text, targetReports);
 
             // Only the count and the last security are logged. An empty page logs an empty string
@@ -220,7 +220,7 @@ namespace QualaRex.Trade.Interaction
         public override void OnBalanceReport(BalanceReport report)
         {
             BalanceEx balanceEx = new BalanceEx(report);
-            DataContext.Add(new BalanceEx[] { balanceEx });
+            Context.DataContext.Add(new BalanceEx[] { balanceEx });
             APILog.Log(report);
         }
         /// <summary>
@@ -229,7 +229,7 @@ namespace QualaRex.Trade.Interaction
         public override void OnPositionReport(PositionReport report)
         {
             PositionEx balanceEx = new PositionEx(report);
-            DataContext.Add(new PositionEx[] { balanceEx });
+            Context.DataContext.Add(new PositionEx[] { balanceEx });
             APILog.Log(report);
         }
         /// <summary>
@@ -279,7 +279,7 @@ namespace QualaRex.Trade.Interaction
 
                 // Live balances are merged into DataContext before the caller is released, so the
                 // caller sees the stored objects.
-                BalanceEx[] targetReports = DataContext.Add(reports);
+                BalanceEx[] targetReports = Context.DataContext.Add(reports);
                 SetResponse(report.requestId, report.isLast, report.isSuccess, report.text, targetReports);
             }
 
@@ -331,7 +331,7 @@ namespace QualaRex.Trade.Interaction
                 {
                     reports[i] = new PositionEx(report.reports[i]);
                 }
-                PositionEx[] targetReports = DataContext.Add(reports);
+                PositionEx[] targetReports = Context.DataContext.Add(reports);
                 SetResponse(report.requestId, report.isLast, report.isSuccess, report.text, targetReports);
             }
 
@@ -361,7 +361,7 @@ namespace QualaRex.Trade.Interaction
                     reports[i] = new TradeReportEx(report.reports[i]);
                 }
 
-                TradeReportEx[] targetReports = DataContext.Add(reports);
+                TradeReportEx[] targetReports = Context.DataContext.Add(reports);
                 SetResponse(report.requestId, report.isLast, report.isSuccess, report.text, targetReports);
             }
 
@@ -374,7 +374,7 @@ namespace QualaRex.Trade.Interaction
         {
             // A pushed execution updates DataContext only. No pending request is completed.
             TradeReportEx reportEx = new TradeReportEx(report);
-            DataContext.Add(new TradeReportEx[] { reportEx });
+            Context.DataContext.Add(new TradeReportEx[] { reportEx });
             APILog.Log(report);
         }
         /// <summary>
@@ -402,7 +402,7 @@ namespace QualaRex.Trade.Interaction
                     reports[i] = new OrderReportEx(report.reports[i]);
                 }
 
-                OrderReportEx[] targetReports = DataContext.Add(reports);
+                OrderReportEx[] targetReports = Context.DataContext.Add(reports);
                 SetResponse(report.requestId, report.isLast, report.isSuccess, report.text, targetReports);
             }
             
@@ -416,7 +416,7 @@ namespace QualaRex.Trade.Interaction
         {
             // A pushed order update goes to DataContext without touching any pending request.
             OrderReportEx reportEx = new OrderReportEx(report);
-            DataContext.Add(new OrderReportEx[] { reportEx });
+            Context.DataContext.Add(new OrderReportEx[] { reportEx });
             APILog.Log(report);
         }
         #endregion

@@ -50,6 +50,7 @@ namespace QualaRex.Plugin.AutoCancel
         private int ids = 1;
 
         private string userName;
+        private IPAddress sendAddress = IPAddress.Broadcast;
         private readonly ConcurrentDictionary<long, string> cancelOrderMap = new ConcurrentDictionary<long, string>();
 
         /// <summary>
@@ -57,7 +58,7 @@ namespace QualaRex.Plugin.AutoCancel
         /// </summary>
         public CancelMonitor()
         {
-            receiveQueue = new AutoQueue<ReceiveItem>(x => { OnQueryMessage(x); }, AutoQueueType.Poll, queueCount);
+            receiveQueue = new AutoQueue<ReceiveItem>(x => { OnQueryMessage(x); }, AutoQueueType.Queue, queueCount);
             Context.DataContext.Subscribe<OrderReportEx>(OnOrderReportEx);
             Context.DataContext.Subscribe<galretra.OrderCancelReject>(OnOrderCancelReject);
         } 
@@ -68,13 +69,17 @@ namespace QualaRex.Plugin.AutoCancel
         {
             try
             {
-                if (!System.IO.File.Exists(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Broadcast.config"))) return;
-                var config = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = "Broadcast.config" }, ConfigurationUserLevel.None);
+                var configPath = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Broadcast.config");
+                if (!System.IO.File.Exists(configPath)) return;
+                var config = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = configPath }, ConfigurationUserLevel.None);
                 var setting = config.AppSettings.Settings["listenPort"];
                 var ip = config.AppSettings.Settings["userName"];
                 if (setting == null) return;
                 if (ip == null || !int.TryParse(setting.Value, out var port)) return;
                 userName = ip.Value;
+                // 发送地址: the broadcast address unless sendAddress names another one.
+                var address = config.AppSettings.Settings["sendAddress"];
+                if (address != null) sendAddress = IPAddress.Parse(address.Value);
 
                 //根据端口获得终结点
                 SendPort(port);
@@ -203,7 +208,7 @@ namespace QualaRex.Plugin.AutoCancel
             foreach (var order in orderReports)
             {
                 //已撤或待撤
-                if (order.OrderStatus != OrdStatus.Canceled && order.OrderStatus != OrdStatus.PendingCancel) { continue; }
+                if (order.OrderStatus != OrdStatus.CANCELED && order.OrderStatus != OrdStatus.PENDING_CANCEL) { continue; }
                 //不是在当前系统发出的
                 if (!cancelOrderMap.TryGetValue(order.OrderId, out var orderGuid)) { continue; }
                 var detail = new CancelDetail
@@ -220,7 +225,7 @@ namespace QualaRex.Plugin.AutoCancel
                     ErrorMsg = order.RejectText,
                     OrderGuid = orderGuid
                 };
-                if (order.OrderStatus == OrdStatus.Canceled)
+                if (order.OrderStatus == OrdStatus.CANCELED)
                 {
                     detail.Status = TRXOrderStatus.CANCELED;
                 }
@@ -230,7 +235,7 @@ namespace QualaRex.Plugin.AutoCancel
                 }
                 SendData(detail, MsgType.CancelDetail);
                 //已经已经撤单完成的订单从记录上移除
-                if (order.OrderStatus == OrdStatus.Canceled)
+                if (order.OrderStatus == OrdStatus.CANCELED)
                 {
                     cancelOrderMap.TryRemove(order.OrderId, out _);
                 }
@@ -355,7 +360,7 @@ namespace QualaRex.Plugin.AutoCancel
                     cancelOrderRequest.origClientOrderId = order.ClientOrderId;
                     //记录撤销的订单编号及对应的，撤销请求的GUID
                     cancelOrderMap.TryAdd(order.OrderId, cancelOrder.Guid);
-                    API.OrderCancel(cancelOrderRequest);
+                    API.SendAPIMessage(cancelOrderRequest);
                     qty += order.LeavesQty;
                 }
                 catch (Exception e)
@@ -400,9 +405,9 @@ namespace QualaRex.Plugin.AutoCancel
         /// <param name="port"></param>
         private void InitSendSocket(int port)
         {
-            sendIPEndPoint = new IPEndPoint(IPAddress.Broadcast, port);
+            sendIPEndPoint = new IPEndPoint(sendAddress, port);
             //发送套接字
-            sendSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+            sendSocket = new Socket(AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Dgram, ProtocolType.Udp);
             //设置为广播类型
             sendSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
             //初始化心跳

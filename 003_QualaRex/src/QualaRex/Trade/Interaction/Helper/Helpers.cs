@@ -6,8 +6,8 @@ using System.IO;
 using Newtonsoft.Json;
 using System;
 using Microsoft.International.Converters.PinYinConverter;
+using QualaRex.Framework;
 using QualaRex.Framework.Log;
-using QualaRex.Framework.Context;
 
 namespace QualaRex.Trade.Interaction.Helper
 {
@@ -36,7 +36,7 @@ namespace QualaRex.Trade.Interaction.Helper
             }
             else
             {
-                NonTradingSecurityEx nonTradingSecurity = DataContext.FirstOrDefault<NonTradingSecurityEx>(x => x.Symbol == symbol && x.Market == market);
+                NonTradingSecurityEx nonTradingSecurity = Context.DataContext.FirstOrDefault<NonTradingSecurityEx>(x => x.Symbol == symbol && x.Market == market);
                 if (nonTradingSecurity != null)
                 {
                     securityTemp.SymbolName = nonTradingSecurity.Name;
@@ -73,7 +73,7 @@ namespace QualaRex.Trade.Interaction.Helper
             errorlist.Clear();
 
             string[] arr = QualaRex.Trade.Interaction.Properties.Resources.tdgw_error.Split(new string[] { System.Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
-            errorlist.Add(Exchange.SSE, new Dictionary<int, string>());
+            errorlist.Add(Exchange.EX_SH, new Dictionary<int, string>());
             foreach (string item in arr)
             {
                 string[] temp = item.Split(',');
@@ -85,12 +85,12 @@ namespace QualaRex.Trade.Interaction.Helper
                 string msg = temp[1];
                 // A non-numeric code is skipped. A duplicate code makes Add throw.
                 if (int.TryParse(rejectNo, out int rejectNo_Int))
-                    errorlist[Exchange.SSE].Add(rejectNo_Int, msg);
+                    errorlist[Exchange.EX_SH].Add(rejectNo_Int, msg);
             }
 
 
             string[] arr2 = QualaRex.Trade.Interaction.Properties.Resources.tgw_error.Split(new string[] { System.Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
-            errorlist.Add(Exchange.SZSE, new Dictionary<int, string>());
+            errorlist.Add(Exchange.EX_SZ, new Dictionary<int, string>());
             foreach (string item in arr2)
             {
                 string[] temp = item.Split(',');
@@ -99,7 +99,7 @@ namespace QualaRex.Trade.Interaction.Helper
                 string rejectNo = temp[0];
                 string msg = temp[1];
                 if (int.TryParse(rejectNo, out int rejectNo_Int))
-                    errorlist[Exchange.SZSE].Add(rejectNo_Int, msg);
+                    errorlist[Exchange.EX_SZ].Add(rejectNo_Int, msg);
             }
         }
 
@@ -110,7 +110,7 @@ namespace QualaRex.Trade.Interaction.Helper
         {
             Dictionary<string, string> json = ReadPinYinJson();
 
-            foreach (var item in DataContext.Get<Security>())
+            foreach (var item in Context.DataContext.Get<Security>())
             {
                 if (!string.IsNullOrWhiteSpace(item.Name))
                 {
@@ -175,7 +175,7 @@ namespace QualaRex.Trade.Interaction.Helper
         static void SavePinYinJson()
         {
             var json = ReadPinYinJson();
-            foreach (var item in DataContext.Get<Security>())
+            foreach (var item in Context.DataContext.Get<Security>())
             {
                 if (!string.IsNullOrWhiteSpace(item.PinYin))
                 {

@@ -1,4 +1,3 @@
-using QualaRex.Framework.Context;
 using QualaRex.Framework.Core;
 using QualaRex.Trade.Interaction.Models;
 using System.Collections.Generic;

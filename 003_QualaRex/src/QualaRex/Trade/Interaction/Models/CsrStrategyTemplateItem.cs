@@ -1,5 +1,4 @@
 using QualaRex.Framework.Core;
-using QualaRex.Framework.Utility;
 using QualaRex.Framework;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,5 +1,4 @@
 using QualaRex.Framework;
-using QualaRex.Framework.Context;
 using QualaRex.Framework.Core;
 using QualaRex.Interaction.Models;
 using System;

@@ -79,6 +79,12 @@ namespace QualaRex.Trade.Interaction.Models
         /// </summary>
         public string RejectTxt { get => rejectTxt; set { this.rejectTxt = value; this.OnPropertyChanged("RejectTxt"); } }
 
+        private OrderRankQueryReportEx orderRank;
+        /// <summary>
+        /// 委托排名
+        /// </summary>
+        public OrderRankQueryReportEx OrderRank { get => orderRank; set { this.orderRank = value; this.OnPropertyChanged("OrderRank"); } }
+
         /// <summary>
         /// 订单是否可撤单
         /// </summary>
@@ -91,42 +97,42 @@ namespace QualaRex.Trade.Interaction.Models
         public void SetOrderStatus(OrdStatus ordStatus)
         {
             // A status of None never overwrites the current status.
-            if (ordStatus == OrdStatus.None)
+            if (ordStatus == OrdStatus.UNKNOWN_STATUS)
             {
                 return;
             }
-            else if (ordStatus == OrdStatus.PartiallyFilled)
+            else if (ordStatus == OrdStatus.PARTIALLY_FILLED)
             {
                 // Partial fill only replaces None or Pending_Cancel. A late partial-fill report
                 // cannot downgrade New, Filled, Canceled or Rejected.
-                if (OrderStatus == OrdStatus.None || OrderStatus == OrdStatus.Pending_Cancel)
+                if (OrderStatus == OrdStatus.UNKNOWN_STATUS || OrderStatus == OrdStatus.PENDING_CANCEL)
                 {
                     OrderStatus = ordStatus;
                 }
             }
-            else if (ordStatus == OrdStatus.Pending_Cancel)
+            else if (ordStatus == OrdStatus.PENDING_CANCEL)
             {
                 // Pending_Cancel does not overwrite Filled, Canceled or Done_For_Day, so a final
                 // state stays final.
-                if (OrderStatus == OrdStatus.None || OrderStatus == OrdStatus.Rejected || OrderStatus == OrdStatus.New || OrderStatus == OrdStatus.PartiallyFilled)
+                if (OrderStatus == OrdStatus.UNKNOWN_STATUS || OrderStatus == OrdStatus.REJECTED || OrderStatus == OrdStatus.NEW || OrderStatus == OrdStatus.PARTIALLY_FILLED)
                 {
                     OrderStatus = ordStatus;
                 }
             }
-            else if (ordStatus == OrdStatus.New)
+            else if (ordStatus == OrdStatus.NEW)
             {
                 // New is accepted over PartiallyFilled and Pending_Cancel as well as None. New
                 // therefore replaces a partial fill when it arrives after it.
-                if (OrderStatus == OrdStatus.None || OrderStatus == OrdStatus.PartiallyFilled || OrderStatus == OrdStatus.Pending_Cancel)
+                if (OrderStatus == OrdStatus.UNKNOWN_STATUS || OrderStatus == OrdStatus.PARTIALLY_FILLED || OrderStatus == OrdStatus.PENDING_CANCEL)
                 {
                     OrderStatus = ordStatus;
                 }
             }
-            else if (ordStatus == OrdStatus.Rejected)
+            else if (ordStatus == OrdStatus.REJECTED)
             {
                 // Rejected overwrites everything except the two completion states, Filled and
                 // Done_For_Day. That includes Canceled.
-                if (OrderStatus != OrdStatus.Done_For_Day && OrderStatus != OrdStatus.Filled)
+                if (OrderStatus != OrdStatus.DONE_FOR_DAY && OrderStatus != OrdStatus.FILLED)
                 {
                     OrderStatus = ordStatus;
                 }
@@ -278,7 +284,7 @@ namespace QualaRex.Trade.Interaction.Models
         {
             // Only Done_For_Day, Canceled and Filled disable cancellation. Every other state,
             // including Rejected, leaves CanCancel true.
-            if (this.OrderStatus == OrdStatus.Done_For_Day || this.OrderStatus == OrdStatus.Canceled || this.OrderStatus == OrdStatus.Filled)
+            if (this.OrderStatus == OrdStatus.DONE_FOR_DAY || this.OrderStatus == OrdStatus.CANCELED || this.OrderStatus == OrdStatus.FILLED)
             {
                 this.CanCancel = false;
             }
@@ -295,12 +301,12 @@ namespace QualaRex.Trade.Interaction.Models
             else
             {
                 // Every market not listed below is looked up against Sse.
-                Exchange targetExchange = Exchange.Sse;
+                Exchange targetExchange = Exchange.EX_SH;
 
 
-                if (this.Market == Market.Hgt || this.Market == Market.Sgt || this.Market == Market.Szshk || this.Market == Market.Shshk)
+                if (this.Market == Market.HK_SH || this.Market == Market.HK_SZ || this.Market == Market.SZ_HK || this.Market == Market.SH_HK)
                 {
-                    targetExchange = Exchange.Szse;
+                    targetExchange = Exchange.EX_SZ;
                 }
 
                 // The "[" code "]" prefix means the result is never blank. For example, RejectNo

@@ -1,5 +1,4 @@
 using QualaRex.Framework;
-using QualaRex.Framework.Context;
 using QualaRex.Framework.Core;
 using galretra.flat;
 using System.Linq;
@@ -17,7 +16,7 @@ namespace QualaRex.Trade.Interaction.Models {
             // push is ignored and nothing new is created.
             var response = galretra.flat.RealTimeAssetPush.GetRootAsRealTimeAssetPush(resolveMsg.Buffer);
 
-            var balance = DataContext.FirstOrDefault<BalanceEx>(response.Account);
+            var balance = Context.DataContext.FirstOrDefault<BalanceEx>(response.Account);
             if (balance != null) {
                 balance.TotalAsset = response.TotalAsset;
                 balance.MarketValue = response.MarketValue;
@@ -25,14 +24,14 @@ namespace QualaRex.Trade.Interaction.Models {
             }
 
             // A pushed position with no cached match by symbol and market is skipped.
-            var positions = DataContext.Get<PositionEx>(x => x.Account == response.Account);
+            var positions = Context.DataContext.Get<PositionEx>(x => x.Account == response.Account);
             if (positions.HasValue()) {
                 for (int r = 0; r < response.PositionsLength; r++) {
                     var item = response.Positions(r);
                     if (item.HasValue) {
                         // The wire market enum is cast to the model enum, so both enums must keep
                         // the same numeric values.
-                        var position = positions.FirstOrDefault(x => x.Symbol == item.Value.Symbol && x.Market == (QualaRex.Model.Market)item.Value.Market);
+                        var position = positions.FirstOrDefault(x => x.Symbol == item.Value.Symbol && x.Market == (galretra.Market)item.Value.Market);
                         if (position != null) {
                             position.ProfitAndLoss = item.Value.ProfitAndLoss;
                             position.MarketValue = item.Value.MarketValue;
