@@ -183,6 +183,28 @@ internal partial class dalretix_csharpPINVOKE {
       .Select(Clone).ToList();
   }
 
+  // History requests whose answers the SDK hands over through the typed list callbacks (isHistory set), as
+  // the message types number them: QueryHistoryBalanceRequest 68, QueryHistoryOrderRequest 74,
+  // QueryHistoryPositionRequest 75, QueryHistoryTradeRequest 77. Each starts with RequestId, Account.
+  const int QueryHistoryBalance = 68, QueryHistoryOrder = 74, QueryHistoryPosition = 75, QueryHistoryTrade = 77;
+
+  /// <summary>Answers a history request from the book (orders) or with the plain records the live queries give.</summary>
+  static bool AnswerHistory(Server s, int msgType, byte[] bytes) {
+    if (msgType != QueryHistoryBalance && msgType != QueryHistoryOrder && msgType != QueryHistoryPosition && msgType != QueryHistoryTrade)
+      return false;
+    var bb = new Google.FlatBuffers.ByteBuffer(bytes);
+    var table = new Google.FlatBuffers.Table(bb.GetInt(bb.Position) + bb.Position, bb);
+    Func<int, long> field = slot => { int o = table.__offset(4 + 2 * slot); return o != 0 ? bb.GetLong(o + table.bb_pos) : 0; };
+    P q = NewF("requestId", field(0), "account", field(1));
+    if (msgType == QueryHistoryOrder)
+      Post(s.Spi, OnQueryOrder, List(q, true, Book(s, q)));
+    else if (msgType == QueryHistoryBalance)
+      Post(s.Spi, OnQueryBalance, List(q, true, new[] { NewF("account", field(1), "tradingDay", Today()) }));
+    else
+      Post(s.Spi, msgType == QueryHistoryTrade ? OnQueryTrade : OnQueryPosition, List(q, true));
+    return true;
+  }
+
   /// <summary>FlatBuffers messages: the hook plays the server; its replies come back through OnUndefineMessage.</summary>
   static int Relay(H api, int msgType, H buffer, bool market) {
     Server s = Srv(api);
@@ -195,6 +217,8 @@ internal partial class dalretix_csharpPINVOKE {
     byte[] bytes;
     lock (b)
       bytes = VL(b).Select(Cv<byte>).ToArray();
+    if (!market && AnswerHistory(s, msgType, bytes))
+      return (int)ErrorCode.CORRECT;
     Func<short, byte[], IEnumerable<KeyValuePair<short, byte[]>>> hook = DalretixStandIn.MessageHook;
     if (hook == null)
       return (int)ErrorCode.CORRECT;

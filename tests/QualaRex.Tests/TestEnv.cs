@@ -1,6 +1,11 @@
+using galretra;
 using QualaRex.Framework;
+using QualaRex.Framework.Model;
+using QualaRex.Trade.Interaction;
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -29,6 +34,41 @@ namespace QualaRex.Tests
                 Context.Init();
                 done = true;
             }
+        }
+
+        private static bool loggedIn;
+
+        /// <summary>
+        /// The client's start against the stand-in server: a checked trade server, API.Init and a login.
+        /// </summary>
+        public static void Login()
+        {
+            Init();
+            lock (locker)
+            {
+                if (loggedIn)
+                {
+                    return;
+                }
+                new NetworkItem { NetworkType = NetworkType.Trade, IP = "127.0.0.1", Port = "7001", IsChecked = true };
+                API.Init();
+                API.Login(7, "123456");
+                loggedIn = true;
+            }
+        }
+
+        public static bool WaitFor(Func<bool> condition, int timeout = 5000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (watch.ElapsedMilliseconds > timeout)
+                {
+                    return false;
+                }
+                Thread.Sleep(20);
+            }
+            return true;
         }
     }
 }
