@@ -1,10 +1,9 @@
 using galretra;
 using QualaRex.Common.Core;
-using QualaRex.Framework.Context;
+using QualaRex.Framework;
 using QualaRex.Framework.Core;
 using QualaRex.Model.Models;
 using QualaRex.Trade.Interaction.Models;
-using QualaRex.Trade.Order.Messages;
 using QualaRex.Trade.Order.Models;
 using System.Collections.Generic;
 using System.Linq;
@@ -54,9 +53,9 @@ namespace QualaRex.Trade.Order
         /// </summary>
         public static readonly DependencyProperty AccountProperty = DependencyProperty.Register("Account", typeof(Account), typeof(PositionPanel), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault | FrameworkPropertyMetadataOptions.Journal
             , (x, y) => (x as PositionPanel).Refresh(50)));
-        public string Account
+        public Account Account
         {
-            get { return (string)GetValue(AccountProperty); }
+            get { return (Account)GetValue(AccountProperty); }
             set { SetValue(AccountProperty, value); }
         }
 
@@ -64,7 +63,7 @@ namespace QualaRex.Trade.Order
         protected override List<PositionEx> InitData()
         {
             // Only items that AddChecked accepts are kept, sorted by symbol in descending order.
-            return DataContext.Get<PositionEx>().Where(x => AddChecked(x)).OrderByDescending(x => x.Symbol).ToList();
+            return Context.DataContext.Get<PositionEx>().Where(x => AddChecked(x)).OrderByDescending(x => x.Symbol).ToList();
         }
 
         /// <summary>
@@ -72,7 +71,7 @@ namespace QualaRex.Trade.Order
         /// </summary>
         private void OnDoubleClick(object o)
         {
-            var d = (o as CheckItem<PositionEx>).Content;
+            var d = (o as CheckItem<PositionEx>)?.Content;
             if(d != null)
             {
                 ClickValue = d;

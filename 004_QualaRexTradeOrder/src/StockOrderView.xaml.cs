@@ -1,9 +1,8 @@
 using galretra;
 using QualaRex.Common.Core;
-using QualaRex.Framework.Context;
+using QualaRex.Framework;
 using QualaRex.Framework.Core;
 using QualaRex.Trade.Interaction.Models;
-using QualaRex.Trade.Order.Messages;
 using QualaRex.Trade.Order.Models;
 using QualaRex.WPF.Controls;
 using System.Windows;
@@ -72,7 +71,7 @@ namespace QualaRex.Trade.Order
         /// </summary>
         protected override void InitData()
         {
-            var acc = DataContext.Get<BalanceEx>();
+            var acc = Context.DataContext.Get<BalanceEx>();
             if (acc.Count == 1)
                 gd1.RowDefinitions[0].Height = new GridLength(65);
             else if (acc.Count == 2)

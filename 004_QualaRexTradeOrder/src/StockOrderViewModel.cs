@@ -1,8 +1,7 @@
-using QualaRex.Framework.Context;
+using QualaRex.Framework;
 using QualaRex.Framework.Core;
 using QualaRex.Model.Models;
 using QualaRex.Trade.Interaction.Models;
-using QualaRex.Trade.Order.Messages;
 using QualaRex.Trade.Order.Models;
 using System;
 using System.Linq;
@@ -39,12 +38,12 @@ namespace QualaRex.Trade.Order
                 {
                     Content.Account = TradeCenter.Instance.Get(position.Account);
 
-                    Content.Side = galretra.Side.Sell;
+                    Content.Side = galretra.Side.SELL;
                     
 
                     // If no security matches both symbol and market, the previous security stays
                     // while the quantity is still replaced.
-                    var sec = DataContext.FirstOrDefault<Security>(x => x.Symbol == position.Symbol && x.Market == position.Market);
+                    var sec = Context.DataContext.FirstOrDefault<Security>(x => x.Symbol == position.Symbol && x.Market == position.Market);
                     if (sec != null)
                         Content.Security = sec;
                     Content.OrderQty = position.AvailableQty;
@@ -82,7 +81,7 @@ namespace QualaRex.Trade.Order
                     if (x == null || Content == null || Content.Account == null)
                         return false; 
                     return x.Account == Content.Account.AccountId
-                        && (x.BusinessType == galretra.BusinessType.Equity || x.BusinessType == galretra.BusinessType.Cross);
+                        && x.BusinessType == galretra.BusinessType.Auction;
                 });
 
             }
@@ -100,7 +99,7 @@ namespace QualaRex.Trade.Order
                     if (x == null || Content == null || Content.Account == null)
                         return false;
                     return x.Account == Content.Account.AccountId
-                        && (x.BusinessType == galretra.BusinessType.Equity || x.BusinessType == galretra.BusinessType.Cross);
+                        && x.BusinessType == galretra.BusinessType.Auction;
                 });
 
             }

@@ -1,6 +1,5 @@
 using QualaRex.Common.Core;
 using QualaRex.Framework;
-using QualaRex.Framework.Context;
 using QualaRex.Framework.Core;
 using QualaRex.Trade.Interaction;
 using QualaRex.Trade.Interaction.Models;

@@ -1,5 +1,4 @@
 using QualaRex.Framework;
-using QualaRex.Framework.Context;
 using QualaRex.Trade.Interaction.Models;
 using System.Collections.Generic;
 
@@ -17,7 +16,7 @@ namespace QualaRex.Trade.Order.Helper
         private DictCenter()
         {
             this.dicts = new Dictionary<string, Dictionary<string, string>>();
-            DataContext.Subscribe<SysDictionaryEx>(this.OnSysDictonaryChanged);
+            Context.DataContext.Subscribe<SysDictionaryEx>(this.OnSysDictonaryChanged);
             this.OnSysDictonaryChanged(ActionType.RefreshAll, null);
         }
 
@@ -56,7 +55,7 @@ namespace QualaRex.Trade.Order.Helper
             // Every change notification rebuilds the whole table from DataContext, whatever the
             // action or items passed in.
             dicts.Clear();
-            var items = DataContext.Get<SysDictionaryEx>();
+            var items = Context.DataContext.Get<SysDictionaryEx>();
             foreach (var item in items)
             {
                 string category = item.DictCategory.ToLower();

@@ -15,7 +15,7 @@ namespace QualaRex.Trade.Order.Helper
             {
                 // These keys must match the function identifiers the menu uses; a misspelt key
                 // leaves that menu item without a view.
-                MenuCenter.Instance.FuncDicts.Add("stock_order", typeof(View.StockOrderView));
+                MenuCenter.Instance.FuncDicts.Add("stock_order", typeof(StockOrderView));
                 MenuCenter.Instance.FuncDicts.Add("basket_order", typeof(View.BasketOrderView));
                 MenuCenter.Instance.FuncDicts.Add("ipo_lucky_order", typeof(View.IPOLuckyOrderView));
                 MenuCenter.Instance.FuncDicts.Add("repo_order", typeof(View.RepoOrderView));

@@ -1,5 +1,4 @@
 using QualaRex.Framework;
-using QualaRex.Framework.Context;
 using QualaRex.Trade.Interaction;
 using QualaRex.Trade.Interaction.Models;
 using Prism.Commands;
@@ -28,7 +27,7 @@ namespace QualaRex.Trade.Order.Models
             Accounts = TradeCenter.Instance.Get<Account>(x => true).ToObservableCollection();
             Account = Accounts?.FirstOrDefault();
 
-            OrderType = galretra.OrdType.Limit;
+            OrderType = galretra.OrdType.LIMIT;
             // Only REV_REPURCH and COV_REPURCH are offered, and OrderFilter applies the same rule
             // so the order list shows only these types.
             BusinessTypes = Utils.Enums<galretra.BusinessType>(this).Where(x => CheckBusinessType(x)).ToList<galretra.BusinessType>();
@@ -42,7 +41,7 @@ namespace QualaRex.Trade.Order.Models
             };
             // This must run before any StockCallback call, because the lambda reads the field when
             // it is called and so sees this reassigned list.
-            securities = DataContext.Get<QualaRex.Trade.Interaction.Models.Security>().Where(x => CheckSecurity(x)).ToList<QualaRex.Trade.Interaction.Models.Security>();
+            securities = Context.DataContext.Get<QualaRex.Trade.Interaction.Models.Security>().Where(x => CheckSecurity(x)).ToList<QualaRex.Trade.Interaction.Models.Security>();
             SelectedCallback = x =>
             {
                 if (x is QualaRex.Trade.Interaction.Models.Security security)
@@ -62,7 +61,7 @@ namespace QualaRex.Trade.Order.Models
                 if (x == null)
                     return false;
                 // Only Income positions are shown; a null entry is dropped rather than throwing.
-                return x.PositionType == galretra.SecurityPositionType.Income;
+                return x.PositionType == galretra.SecurityPositionType.BondPositionType;
             };
         }
 
@@ -89,7 +88,7 @@ namespace QualaRex.Trade.Order.Models
             get
             {
                 if (markets == null)
-                    markets = Utils.Enums<galretra.Market>(this).Where(x => x == galretra.Market.Shanghai || x == galretra.Market.Shenzhen || x == galretra.Market.BeijingBSE || x == galretra.Market.HKEX).ToList();
+                    markets = Utils.Enums<galretra.Market>(this).Where(x => x == galretra.Market.SH_A || x == galretra.Market.SZ_A || x == galretra.Market.BJ_A || x == galretra.Market.HK).ToList();
                 return markets;
             }
 
@@ -125,7 +124,7 @@ namespace QualaRex.Trade.Order.Models
         /// <returns></returns>
         private bool CheckBusinessType(galretra.BusinessType businessType)
         {
-            if (businessType == galretra.BusinessType.REV_REPURCH || businessType == galretra.BusinessType.COV_REPURCH)
+            if (businessType == galretra.BusinessType.PutBack || businessType == galretra.BusinessType.Convert)
                 return true;
 
             return false;
@@ -134,7 +133,7 @@ namespace QualaRex.Trade.Order.Models
         // 可回售债券
         private bool CheckSecurity(QualaRex.Trade.Interaction.Models.Security securityOther)
         {
-            if (securityOther.SecurityCategory == galretra.SecurityCategory.Bond)
+            if (securityOther.SecurityCategory == galretra.SecurityCategory.BOND)
                 return true;
 
             return false;
@@ -153,7 +152,7 @@ namespace QualaRex.Trade.Order.Models
                 msg = "请输入数量";
             else if (string.IsNullOrWhiteSpace(Symbol))
                 msg = "请输入证券代码";
-            else if (Market == galretra.Market.NULL)
+            else if (Market == galretra.Market.Unknown_Market)
                 msg = "请选择市场";
 
             if (!string.IsNullOrWhiteSpace(msg))
@@ -173,11 +172,11 @@ namespace QualaRex.Trade.Order.Models
                 orderType = OrderType,
                 businessType = BusinessType,
                 securityAccount = SecurityAccount.SecurityAccount,
-                creditPositionType = galretra.CreditPositionType.Uniform,
-                orderLotType = galretra.OrderLotType.Uniform,
+                creditPositionType = galretra.CreditPositionType.NormalPosition,
+                orderLotType = galretra.OrderLotType.BoardLot,
             };
             var result = API.api.TraderApi.PlaceOrder(order);
-            if (result != galretra.ErrorCode.SUCCESS)
+            if (result != galretra.ErrorCode.CORRECT)
             {
                 // A failed PlaceOrder raises an exception carrying the API's error text, instead
                 // of showing a message box like the validation failures above.

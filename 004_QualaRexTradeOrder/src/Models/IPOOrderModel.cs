@@ -1,5 +1,4 @@
 using QualaRex.Framework;
-using QualaRex.Framework.Context;
 using QualaRex.Framework.Log;
 using QualaRex.Trade.Interaction;
 using QualaRex.Trade.Interaction.Models;
@@ -27,7 +26,7 @@ namespace QualaRex.Trade.Order.Models
 
             // Only subscription-type securities (the IPO swap kinds and rights) are listed, and
             // bond-category ones are left out.
-            securitys = DataContext.Get<NonTradingSecurityEx>().Where(x => CheckNonTradingType(x.NonTradingType) && x.SecurityCategory != galretra.SecurityCategory.Bond).ToList();
+            securitys = Context.DataContext.Get<NonTradingSecurityEx>().Where(x => CheckNonTradingType(x.NonTradingType) && x.SecurityCategory != galretra.SecurityCategory.BOND).ToList();
 
             // Each security is copied into its own item so the account id and quota can be
             // attached per row.
@@ -43,7 +42,7 @@ namespace QualaRex.Trade.Order.Models
             // none if the list is empty.
             Accounts = TradeCenter.Instance.Get(x => true).ToObservableCollection();
             Account = Accounts?.FirstOrDefault();
-            OrderType = galretra.OrdType.Limit;
+            OrderType = galretra.OrdType.LIMIT;
 
             StockCallback = (txt) =>
             {
@@ -70,10 +69,10 @@ namespace QualaRex.Trade.Order.Models
                 {
                     this.markets = Utils.Enums<galretra.Market>(this).Where(
                         x =>
-                       x == galretra.Market.Sh ||
-                       x == galretra.Market.Sz ||
-                       x == galretra.Market.Bj ||
-                       x == galretra.Market.Hk).ToList();
+                       x == galretra.Market.SH_A ||
+                       x == galretra.Market.SZ_A ||
+                       x == galretra.Market.BJ_A ||
+                       x == galretra.Market.HK).ToList();
                 }
                 return this.markets;
             }
@@ -142,7 +141,7 @@ namespace QualaRex.Trade.Order.Models
                     if (NonTradingSecurityEx == null)
                         SecurityAccount = SecurityAccounts.FirstOrDefault();
                     else
-                        SecurityAccount = SecurityAccounts.Where(y => y.Market == this.Market).FirstOrDefault();
+                        SecurityAccount = SecurityAccounts.Where(y => (galretra.Market)y.Market == this.Market).FirstOrDefault();
                 }
             }
         }
@@ -161,35 +160,29 @@ namespace QualaRex.Trade.Order.Models
             if (IOPs == null || Account == null)
                 return;
 
-            var IPOQuotaList = DataContext.Get<IPOQuotaReportEx>();
+            var IPOQuotaList = Context.DataContext.Get<IPOQuotaReportEx>();
             foreach (var next in IOPs)
             {
                 next.AccountId = Account.AccountId;
                 // Each row gets the quota report for this account on the row's own market, or null
                 // when none has arrived.
-                next.IPOQuota = IPOQuotaList.Where(x => x.Account == this.Account.AccountId && x.Market == next.Market).FirstOrDefault();
+                next.IPOQuota = IPOQuotaList.Where(x => x.Account == this.Account.AccountId && (galretra.Market)x.Market == next.Market).FirstOrDefault();
             }
         }
 
         /// <summary>
-        /// This accepts the share swap kinds for Sh, Sz and both Bj codes plus rights offerings.
-        /// Every other type is rejected.
+        /// This accepts the new-share subscription kinds of Sh and Sz plus rights offerings (the SDK
+        /// has no Bj subscription kind). Every other type is rejected.
         /// </summary>
         private bool CheckNonTradingType(galretra.NonTradingType nonTradingType)
         {
-            if (nonTradingType == galretra.NonTradingType.IpoShSwap)
+            if (nonTradingType == galretra.NonTradingType.SH_IN_NonTradingType)
                 return true;
 
-            if (nonTradingType == galretra.NonTradingType.IpoSzSwap)
+            if (nonTradingType == galretra.NonTradingType.SZ_IN_NonTradingType)
                 return true;
 
-            if (nonTradingType == galretra.NonTradingType.IpoBjSwap)
-                return true;
-
-            if (nonTradingType == galretra.NonTradingType.IpoBj2Swap)
-                return true;
-
-            if (nonTradingType == galretra.NonTradingType.Rights)
+            if (nonTradingType == galretra.NonTradingType.SZ_R)
                 return true;
 
             return false;
@@ -210,7 +203,7 @@ namespace QualaRex.Trade.Order.Models
                 error = "请输入价格";
             else if (string.IsNullOrWhiteSpace(Symbol))
                 error = "请输入证券代码";
-            else if (Market == galretra.Market.UnknownMarket)
+            else if (Market == galretra.Market.Unknown_Market)
                 error = "请选择市场";
             else if (NonTradingSecurityEx == null)
                 error = "请选择申购代码";
@@ -232,16 +225,16 @@ namespace QualaRex.Trade.Order.Models
                 orderQty = OrderQty.Value,
                 orderType = OrderType,
                 price = Price.Value,
-                businessType = galretra.BusinessType.Swap,
+                businessType = galretra.BusinessType.IPO,
                 securityAccount = SecurityAccount.SecurityAccount,
-                creditPositionType = galretra.CreditPositionType.CreditNoSpecific,
-                orderLotType = galretra.OrderLotType.CommonOrderLot
+                creditPositionType = galretra.CreditPositionType.NormalPosition,
+                orderLotType = galretra.OrderLotType.BoardLot
             };
 
             // A rejected order is raised as an exception carrying the API's error text, not shown
             // in a message box here.
             var ret = API.api.TraderApi.PlaceOrder(singleOrder);
-            if (ret != galretra.ErrorCode.NoError)
+            if (ret != galretra.ErrorCode.CORRECT)
                 throw new Exception(API.api.TraderApi.GetErrorMsg(ret));
         }
     }

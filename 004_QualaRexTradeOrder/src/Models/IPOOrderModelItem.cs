@@ -44,7 +44,7 @@ namespace QualaRex.Trade.Order.Models
         {
             get
             {
-                if (this.SecurityCategory == galretra.SecurityCategory.ConvertibleBond)
+                if (this.SecurityCategory == galretra.SecurityCategory.BOND)
                 {
                     return (this.HighQty * 10);
                 }
@@ -64,7 +64,7 @@ namespace QualaRex.Trade.Order.Models
         {
             get
             {
-                if (this.SecurityCategory == galretra.SecurityCategory.ConvertibleBond)
+                if (this.SecurityCategory == galretra.SecurityCategory.BOND)
                 {
                     return (this.LowQty * 10);
                 }

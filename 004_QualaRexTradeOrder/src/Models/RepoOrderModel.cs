@@ -1,6 +1,4 @@
 using QualaRex.Framework;
-using QualaRex.Framework.Context;
-using QualaRex.Framework.Converter;
 using QualaRex.Framework.Log;
 using QualaRex.Trade.Interaction;
 using QualaRex.Trade.Interaction.Models;
@@ -29,11 +27,11 @@ namespace QualaRex.Trade.Order.Models
             OrderCommand = new DelegateCommand<object>(OnOrder);
             Accounts = TradeCenter.Instance.Get(x => true).ToObservableCollection();
             Account = Accounts?.FirstOrDefault();
-            Market = galretra.Market.Sh;
-            OrderType = galretra.OrdType.Limit;
-            // Only the Enterprise and Bond2Sz secondary categories can be searched for this order
-            // type.
-            securities = DataContext.Get<Security>(x => x.SecuritySecCategory == galretra.SecuritySecCategory.Enterprise || x.SecuritySecCategory == galretra.SecuritySecCategory.Bond2Sz);
+            Market = galretra.Market.SH_A;
+            OrderType = galretra.OrdType.LIMIT;
+            // Only the pledged repo secondary categories (SH_QRP, SZ_CEB) can be searched for this
+            // order type.
+            securities = Context.DataContext.Get<Security>(x => x.SecuritySecCategory == galretra.SecuritySecCategory.SH_QRP || x.SecuritySecCategory == galretra.SecuritySecCategory.SZ_CEB);
 
             StockCallback = (txt) =>
             {
@@ -53,7 +51,7 @@ namespace QualaRex.Trade.Order.Models
                 if (x == null)
                     return false;
 
-                if (x.BusinessType != galretra.BusinessType.BondRepo)
+                if (x.BusinessType != galretra.BusinessType.Repo)
                     return false;
 
                 return true;
@@ -65,7 +63,7 @@ namespace QualaRex.Trade.Order.Models
                 if (x == null)
                     return false;
 
-                if (x.BusinessType != galretra.BusinessType.BondRepo)
+                if (x.BusinessType != galretra.BusinessType.Repo)
                     return false;
 
                 return true;
@@ -92,7 +90,7 @@ namespace QualaRex.Trade.Order.Models
                 if (this.markets == null)
                 {
                     // Every market except UnknownMarket can be chosen here.
-                    this.markets = Utils.Enums<galretra.Market>(this).Where(x => x != galretra.Market.UnknownMarket).ToList();
+                    this.markets = Utils.Enums<galretra.Market>(this).Where(x => x != galretra.Market.Unknown_Market).ToList();
                 }
 
                 return this.markets;
@@ -144,7 +142,7 @@ namespace QualaRex.Trade.Order.Models
                 // The balance is divided by 100 and then rounded down to a multiple of 1000 on the
                 // Sh exchange or 10 elsewhere. For example, an available 250,000 gives 2500, which
                 // becomes 2000 on Sh or 2500 on other exchanges.
-                var multiple = Security.Exchange == galretra.Exchange.Sh ? 1000 : 10;
+                var multiple = Security.Exchange == galretra.Exchange.EX_SH ? 1000 : 10;
                 EstimateCount = Math.Floor(Account.Balance.AvailableBalance / 100 / multiple) * multiple;
             }
         }
@@ -179,14 +177,14 @@ namespace QualaRex.Trade.Order.Models
                     account = this.Account.AccountId,
                     clientOrderId = API.GetClientOrderID(),
                     market = Market,
-                    side = galretra.Side.Sell,
+                    side = galretra.Side.SELL,
                     orderQty = OrderQty.Value,
                     orderType = OrderType,
                     price = Price.Value,
-                    businessType = galretra.BusinessType.BondRepo,
+                    businessType = galretra.BusinessType.Repo,
                     securityAccount = SecurityAccount.SecurityAccount,
-                    creditPositionType = galretra.CreditPositionType.CreditNoSpecific,
-                    orderLotType = galretra.OrderLotType.CommonOrderLot
+                    creditPositionType = galretra.CreditPositionType.NormalPosition,
+                    orderLotType = galretra.OrderLotType.BoardLot
                 };
 
                 // Orders are sent through SendAPIMessage here, and any exception is logged and
@@ -204,8 +202,8 @@ namespace QualaRex.Trade.Order.Models
         {
             // This resets the form to Buy on the Sh market with empty symbol, quantity and price.
             Security = null;
-            Side = galretra.Side.Buy;
-            Market = galretra.Market.Sh;
+            Side = galretra.Side.BUY;
+            Market = galretra.Market.SH_A;
             Symbol = string.Empty;
             OrderQty = 0;
             Price = 0;
@@ -227,7 +225,7 @@ namespace QualaRex.Trade.Order.Models
                 error = "请输入数量";
             else if (string.IsNullOrWhiteSpace(Symbol))
                 error = "请输入证券代码";
-            else if (Market == galretra.Market.UnknownMarket)
+            else if (Market == galretra.Market.Unknown_Market)
                 error = "请选择市场";
 
             if (!string.IsNullOrWhiteSpace(error))

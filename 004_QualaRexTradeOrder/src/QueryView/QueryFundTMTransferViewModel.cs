@@ -3,9 +3,7 @@ using System.Windows;
 using QualaRex.Framework;
 using QualaRex.Trade.Interaction.Models;
 using QualaRex.WPF.Core;
-using QualaRex.WPF.Core.Interface;
 using QualaRex.WPF.Controls;
-using Prism.Services.Dialogs;
 
 namespace QualaRex.Trade.Order.QueryView
 {

@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using QualaRex.WPF.Controls;
-using Prism.Services.Dialogs;
-using QualaRex.WPF.Core.Interface;
 using QualaRex.Framework;
 using QualaRex.WPF.Core;
 

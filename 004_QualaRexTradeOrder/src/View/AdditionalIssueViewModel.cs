@@ -1,6 +1,5 @@
 using QualaRex.Common.Core;
 using QualaRex.Framework;
-using QualaRex.Framework.Context;
 using QualaRex.Framework.Core;
 using QualaRex.Model.Models;
 using QualaRex.Trade.Interaction.Models;
@@ -42,10 +41,10 @@ namespace QualaRex.Trade.Order.View
 					return;
 				}
 				this.Content.Account = TradeCenter.Instance.Get(this.position.Account);
-				this.Content.Side = Side.Sell;
+				this.Content.Side = Side.SELL;
 				// Defaults to selling the whole available quantity.
 				this.Content.OrderQty = new long?(this.position.AvailableQty);
-				NonTradingSecurityEx nonTradingSecurityEx = DataContext.FirstOrDefault<NonTradingSecurityEx>((NonTradingSecurityEx x) => x.Symbol == this.position.Symbol && x.Market == this.position.Market);
+				NonTradingSecurityEx nonTradingSecurityEx = Context.DataContext.FirstOrDefault<NonTradingSecurityEx>((NonTradingSecurityEx x) => x.Symbol == this.position.Symbol && x.Market == this.position.Market);
 				// With no match, account, side and quantity are still updated, but the earlier
 				// NonTradingSecurityEx is kept.
 				if (nonTradingSecurityEx == null)

@@ -1,6 +1,5 @@
 using QualaRex.Common.Core;
 using QualaRex.Framework;
-using QualaRex.Framework.Context;
 using QualaRex.Framework.Core;
 using QualaRex.Trade.Interaction.Models;
 using QualaRex.Trade.Order.Models;
@@ -41,10 +40,10 @@ namespace QualaRex.Trade.Order.View
 					return;
 				}
 				this.Content.Account = TradeCenter.Instance.Get(this.position.Account);
-				this.Content.Side = Side.Sell;
+				this.Content.Side = Side.SELL;
 				// Defaults to selling the whole available quantity.
 				this.Content.OrderQty = new long?(this.position.AvailableQty);
-				Security security = DataContext.FirstOrDefault<Security>((Security x) => x.Symbol == this.position.Symbol && x.Market == this.position.Market);
+				Security security = Context.DataContext.FirstOrDefault<Security>((Security x) => x.Symbol == this.position.Symbol && x.Market == this.position.Market);
 				// With no match, the other fields are still updated, but the earlier Security is
 				// kept.
 				if (security == null)

@@ -1,5 +1,4 @@
 using QualaRex.Framework;
-using QualaRex.Framework.Context;
 using QualaRex.Model.Models;
 using QualaRex.Trade.Interaction;
 using QualaRex.Trade.Interaction.Models;
