@@ -1,5 +1,4 @@
-using QualaRex.Framework.Context;
-using QualaRex.Framework.Utils;
+using QualaRex.Framework;
 using QualaRex.Trade.Interaction.Models;
 using System.Collections.Generic;
 
@@ -13,7 +12,7 @@ namespace QualaRex.AdminUI.Core
         /// </summary>
         public static IEnumerable<object> GetStocks(string text)
         {
-            var result = DataContext.Get<Security>();
+            var result = Context.DataContext.Get<Security>();
             if (Utils.IsNullOrEmpty(result))
             {
                 return null;

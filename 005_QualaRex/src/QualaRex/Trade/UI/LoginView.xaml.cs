@@ -4,26 +4,15 @@ using System.Windows.Controls;
 using System.Windows.Input;
 
 using Prism.Commands;
-using Prism.Mvvm;
 
 using QualaRex.Framework.Core;
 using QualaRex.Framework.Log;
-using QualaRex.Framework.UI;
-using QualaRex.Framework.Context;
-using QualaRex.Framework.Utils;
+using QualaRex.Trade.Interaction;
 using QualaRex.Interaction.Models;
 using QualaRex.Trade.Interaction.Models;
-using QualaRex.Trade.Interaction.Native.Structs;
-using QualaRex.Trade.Interaction.WCF;
-using QualaRex.Trade.UI.Common;
 
-using QualaRex.Trade.Interaction.API.Server;
-using QualaRex.Trade.Interaction.API.api;
 using System.Windows.Threading;
-using QualaRex.Framework.Core.ViewService;
-using QualaRex.Trade.ViewModel;
 using System.Diagnostics;
-using QualaRex.Trade.Login.Manager;
 
 namespace QualaRex.Trade.UI
 {
@@ -80,7 +69,7 @@ namespace QualaRex.Trade.UI
                 this.Close();
                 // Release runs after Close in the same try, so if either throws, the log line is
                 // skipped.
-                TraderApi.Release();
+                API.Release();
                 LogHelper.Info($"API Release");
 
             }

@@ -1,8 +1,6 @@
 using Prism.Commands;
-using Prism.Mvvm;
-using QualaRex.Framework.Context;
+using QualaRex.Framework;
 using QualaRex.Framework.Core;
-using QualaRex.Framework.UI;
 using QualaRex.Interaction.Models;
 using QualaRex.Trade.Interaction.Models;
 using System;
