@@ -104,30 +104,7 @@ namespace QualaRex.Trade.Order.Models
             if (!ShowConfirm())
                 return;
 
-            try
-            {
-                API.SendAPIMessage(new galretra.NewSingleOrder
-                {
-                    account = Account.AccountId,
-                    clientOrderId = API.GetClientOrderID(),
-                    symbol = Symbol,
-                    market = Market,
-                    side = Side,
-                    orderQty = OrderQty.Value,
-                    orderType = OrderType,
-                    price = Price.Value,
-                    businessType = BusinessType,
-                    securityAccount = SecurityAccount.SecurityAccount,
-                    creditPositionType = galretra.CreditPositionType.NormalPosition,
-                    orderLotType = galretra.OrderLotType.BoardLot
-                });
-                OrderQty = null;
-            }
-            catch (Exception ex)
-            {
-                LogHelper.Error(ex.Message);
-                MessageBox.Show(ex.Message);
-            }
+            SendOrder();
         }
     }
 }

@@ -1,5 +1,7 @@
 using QualaRex.Framework;
 using QualaRex.Framework.Core;
+using QualaRex.Framework.Log;
+using QualaRex.Trade.Interaction;
 using QualaRex.Trade.Interaction.Models;
 using QualaRex.Trade.Order.Converter;
 using System;
@@ -206,6 +208,38 @@ namespace QualaRex.Trade.Order.Models
 
         protected virtual void OnChanged()
         {
+        }
+
+        /// <summary>
+        /// 下单: the order on screen as a limit order of the board lot, through the API.
+        /// </summary>
+        protected void SendOrder()
+        {
+            try
+            {
+                API.SendAPIMessage(new galretra.NewSingleOrder
+                {
+                    account = Account.AccountId,
+                    clientOrderId = API.GetClientOrderID(),
+                    symbol = Symbol,
+                    market = Market,
+                    side = Side,
+                    orderQty = OrderQty.Value,
+                    orderType = OrderType,
+                    price = Price.Value,
+                    businessType = BusinessType,
+                    securityAccount = SecurityAccount.SecurityAccount,
+                    creditPositionType = galretra.CreditPositionType.NormalPosition,
+                    orderLotType = galretra.OrderLotType.BoardLot
+                });
+                // A second click does not send the same quantity again unless it is typed again.
+                OrderQty = null;
+            }
+            catch (Exception ex)
+            {
+                LogHelper.Error(ex.Message);
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>

@@ -157,31 +157,7 @@ namespace QualaRex.Trade.Order.Models
             if (!ShowConfirm())
                 return;
 
-            try
-            {
-                API.SendAPIMessage(new galretra.NewSingleOrder
-                {
-                    account = Account.AccountId,
-                    clientOrderId = API.GetClientOrderID(),
-                    symbol = Symbol,
-                    market = Market,
-                    side = Side,
-                    orderQty = OrderQty.Value,
-                    orderType = OrderType,
-                    price = Price.Value,
-                    businessType = BusinessType,
-                    securityAccount = SecurityAccount.SecurityAccount,
-                    creditPositionType = galretra.CreditPositionType.NormalPosition,
-                    orderLotType = galretra.OrderLotType.BoardLot
-                });
-                // A second click does not send the same quantity again unless it is typed again.
-                OrderQty = null;
-            }
-            catch (Exception ex)
-            {
-                LogHelper.Error(ex.Message);
-                MessageBox.Show(ex.Message);
-            }
+            SendOrder();
         }
     }
 }
