@@ -35,6 +35,36 @@ namespace QualaRex.Tests
             return new KeyValuePair<short, byte[]>((short)type, builder.SizedByteArray());
         }
 
+        /// <summary>
+        /// A report list reply (RequestId, IsSuccess, IsLast, IsHistory, Reports, Text) holding the given reports.
+        /// </summary>
+        private static KeyValuePair<short, byte[]> ListReply(galretra.flat.MsgType type, FlatBufferBuilder b, long requestId, bool history, params int[] reports)
+        {
+            b.StartVector(4, reports.Length, 4);
+            for (int i = reports.Length - 1; i >= 0; i--)
+            {
+                b.AddOffset(reports[i]);
+            }
+            var vector = b.EndVector();
+            b.StartTable(6);
+            b.AddLong(0, requestId, 0);
+            b.AddBool(1, true, false);
+            b.AddBool(2, true, false);
+            b.AddBool(3, history, false);
+            b.AddOffset(4, vector.Value, 0);
+            return Reply(type, b, b.EndTable());
+        }
+
+        /// <summary>
+        /// Every request table starts with its RequestId.
+        /// </summary>
+        private static long RequestIdOf(byte[] bytes)
+        {
+            var bb = new ByteBuffer(bytes);
+            var table = new Table(bb.GetInt(0), bb);
+            return bb.GetLong(table.__offset(4) + table.bb_pos);
+        }
+
         private static List<object> Collect(Action<Action<IEnumerable>> query)
         {
             var got = new BlockingCollection<List<object>>();
@@ -149,6 +179,98 @@ namespace QualaRex.Tests
 
             CsrAccountEx.QueryClientAccountRequest();
             Assert.True(TestEnv.WaitFor(() => Context.DataContext.Any<CsrAccountEx>(x => x.AccountId == 88001)));
+        }
+
+        [Fact]
+        public void The_other_history_and_IPO_queries_answer_through_their_parsers()
+        {
+            DalretixStandIn.MessageHook = (type, bytes) =>
+            {
+                var b = new FlatBufferBuilder(256);
+                var id = RequestIdOf(bytes);
+                switch ((galretra.flat.MsgType)type)
+                {
+                    case galretra.flat.MsgType.QueryHistoryUnfinishedOrderRequest:
+                        var symbol = b.CreateString("600001");
+                        UnfinishedOrderReport.StartUnfinishedOrderReport(b);
+                        UnfinishedOrderReport.AddSymbol(b, symbol);
+                        return new[] { ListReply(galretra.flat.MsgType.UnfinishedOrderReportList, b, id, true, UnfinishedOrderReport.EndUnfinishedOrderReport(b).Value) };
+                    case galretra.flat.MsgType.QueryHistoryFundTransferOrderRequest:
+                        FundTransferOrderReport.StartFundTransferOrderReport(b);
+                        FundTransferOrderReport.AddOrderId(b, 11);
+                        return new[] { ListReply(galretra.flat.MsgType.FundTransferOrderReportList, b, id, true, FundTransferOrderReport.EndFundTransferOrderReport(b).Value) };
+                    case galretra.flat.MsgType.QueryHistoryTmFundTransferOrderRequest:
+                        var transfer = galretra.flat.TwoMarketTransferCashReport.CreateTwoMarketTransferCashReport(b, 0, 12);
+                        return new[] { ListReply(galretra.flat.MsgType.TmFundTransferOrderReportList, b, id, true, transfer.Value) };
+                    case galretra.flat.MsgType.QueryHistoryIPOQuotaRequest:
+                        IPOQuotaReport.StartIPOQuotaReport(b);
+                        IPOQuotaReport.AddQuotaId(b, 13);
+                        return new[] { ListReply(galretra.flat.MsgType.IPOQuotaReportList, b, id, true, IPOQuotaReport.EndIPOQuotaReport(b).Value) };
+                    case galretra.flat.MsgType.QueryHistoryIPOOrderRequest:
+                        var order = galretra.flat.OrderReport.CreateOrderReport(b, 0, 0, 14);
+                        return new[] { ListReply(galretra.flat.MsgType.IPOOrderReportList, b, id, true, order.Value) };
+                    default:
+                        IPOMatchReport.StartIPOMatchReport(b);
+                        IPOMatchReport.AddMatchId(b, 15);
+                        return new[] { ListReply(galretra.flat.MsgType.IPOMatchReportList, b, id, true, IPOMatchReport.EndIPOMatchReport(b).Value) };
+                }
+            };
+
+            Assert.Equal("600001", Collect(cb => UnfinishedOrderReportEx.QueryHistory(1007, 20260101, 20261231, cb)).Cast<UnfinishedOrderReportEx>().Single().Symbol);
+            Assert.Equal(11, Collect(cb => FundTransferOrderReportEx.QueryHistory(1007, 20260101, 20261231, cb)).Cast<FundTransferOrderReportEx>().Single().OrderId);
+            Assert.Equal(12, Collect(cb => HistoryTwoMarketTransferCashReportEx.QueryHistory(1007, 20260101, 20261231, cb)).Cast<HistoryTwoMarketTransferCashReportEx>().Single().OrderId);
+            Assert.Equal(13, Collect(cb => IPOQuotaReportEx.QueryHistory(1007, 20260101, 20261231, cb)).Cast<HistoryIPOQuotaReportEx>().Single().QuotaId);
+            Assert.Equal(14, Collect(cb => IPOOrderReportEx.QueryIPOHistory(1007, 20260101, 20261231, cb)).Cast<IPOOrderReportEx>().Single().OrderId);
+            Assert.Equal(15, Collect(cb => IPOMatchReportEx.QueryHistory(1007, 20260101, 20261231, cb)).Cast<IPOMatchReportEx>().Single().MatchId);
+        }
+
+        [Fact]
+        public void Security_and_bank_accounts_commission_and_dictionary_are_saved()
+        {
+            DalretixStandIn.MessageHook = (type, bytes) =>
+            {
+                var b = new FlatBufferBuilder(256);
+                var id = RequestIdOf(bytes);
+                switch ((galretra.flat.MsgType)type)
+                {
+                    case galretra.flat.MsgType.QueryClientSecurityAccountRequest:
+                        var code = b.CreateString("A123456789");
+                        CsrSecurityAccountInfo.StartCsrSecurityAccountInfo(b);
+                        CsrSecurityAccountInfo.AddSecurityAccountId(b, 21);
+                        CsrSecurityAccountInfo.AddAccountId(b, 88002);
+                        CsrSecurityAccountInfo.AddSecurityAccount(b, code);
+                        var securityAccounts = galretra.flat.QueryClientSecurityAccountReport.CreateDataVector(b, new[] { CsrSecurityAccountInfo.EndCsrSecurityAccountInfo(b) });
+                        return new[] { Reply(galretra.flat.MsgType.QueryClientSecurityAccountReport, b, galretra.flat.QueryClientSecurityAccountReport.CreateQueryClientSecurityAccountReport(b, id, securityAccounts, true).Value) };
+                    case galretra.flat.MsgType.QueryClientBankAccountRequest:
+                        CsrBankAccount.StartCsrBankAccount(b);
+                        CsrBankAccount.AddBankAccountId(b, 22);
+                        CsrBankAccount.AddAccountId(b, 88002);
+                        var banks = QueryClientBankAccountReport.CreateDataVector(b, new[] { CsrBankAccount.EndCsrBankAccount(b) });
+                        return new[] { Reply(galretra.flat.MsgType.QueryClientBankAccountReport, b, QueryClientBankAccountReport.CreateQueryClientBankAccountReport(b, id, banks, true).Value) };
+                    case galretra.flat.MsgType.QueryClientAccountCommissionRequest:
+                        CsrCommission.StartCsrCommission(b);
+                        CsrCommission.AddCommissionId(b, 23);
+                        var rates = AccountCommission.CreateDataVector(b, new[] { CsrCommission.EndCsrCommission(b) });
+                        var commission = AccountCommission.CreateAccountCommission(b, 88002, rates);
+                        var commissions = QueryClientAccountCommissionReport.CreateAccountCommissionVector(b, new[] { commission });
+                        return new[] { Reply(galretra.flat.MsgType.QueryClientAccountCommissionReport, b, QueryClientAccountCommissionReport.CreateQueryClientAccountCommissionReport(b, id, commissions, true).Value) };
+                    default:
+                        var name = b.CreateString("上海A股");
+                        SysDictionary.StartSysDictionary(b);
+                        SysDictionary.AddDictId(b, 24);
+                        SysDictionary.AddDictName(b, name);
+                        var datas = SysDictionaryQueryResponse.CreateDatasVector(b, new[] { SysDictionary.EndSysDictionary(b) });
+                        return new[] { Reply(galretra.flat.MsgType.SysDictionaryQueryResponse, b, SysDictionaryQueryResponse.CreateSysDictionaryQueryResponse(b, id, datas, true, true).Value) };
+                }
+            };
+
+            Assert.Equal("A123456789", CsrSecurityAccountEx.QueryClientSecurityAccountRequest().Single().SecurityAccount);
+            Assert.NotNull(Context.DataContext.FirstOrDefault<CsrSecurityAccountEx>(x => x.AccountId == 88002));
+            Assert.Equal(88002, CsrBankAccountEx.QueryClientBankAccountRequest().Single().AccountId);
+            Assert.NotNull(Context.DataContext.FirstOrDefault<CsrBankAccountEx>(22));
+            Assert.Equal(23, AccountCommissionEx.QueryClientAccountCommissionRequest().Single().Data.Single().CommissionId);
+            Assert.Equal("上海A股", SysDictionaryEx.Query().Single().DictName);
+            Assert.NotNull(Context.DataContext.FirstOrDefault<SysDictionaryEx>(24));
         }
 
         [Fact]
