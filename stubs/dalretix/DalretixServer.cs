@@ -257,13 +257,7 @@ internal partial class dalretix_csharpPINVOKE {
   public static int ADMINApi_RouteSend__SWIG_1(H h, int a, H b, H c) => Relay(h, a, b, false);
   public static int ADMINApi_MarketSend(H h, int a, H b) => Relay(h, a, b, true);
   public static string ADMINApi_Encrypt(H h, string a) => Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(a ?? ""));
-  public static string ADMINApi_Decrypt(H h, string a) {
-    try {
-      return System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(a ?? ""));
-    } catch (FormatException) {
-      return a;
-    }
-  }
+  public static string ADMINApi_Decrypt(H h, string a) => a;
   public static int ADMINApi_ConnectMarket(H h, string a, string b) {
     Server s = Srv(h);
     if (s.MSpi == P.Zero)
