@@ -1,7 +1,9 @@
 // Stand-in for the native dalretix SDK and the trading server behind it; not the real library.
-// The ADMINApi/GALRETRAApi entries: a plain in-memory server. Logins are answered, orders go into an
-// order book and can be cancelled, typed queries answer their list callback from that book, FlatBuffers
-// messages go to DalretixStandIn.MessageHook. Every callback runs on one background thread, in order.
+// The ADMINApi/GALRETRAApi entries: a plain in-memory server (DalretixBroker.cs holds its state). Logins
+// are checked, orders are filled at once when they reach their security's price or else stay open and can
+// be cancelled, typed queries answer their list callback from the state, FlatBuffers requests are answered
+// by DalretixFlat.cs, subscribed securities get quotations. Every callback runs on one background thread,
+// in order.
 namespace galretra {
 
 using System;
@@ -13,35 +15,30 @@ using System.Threading;
 using H = System.Runtime.InteropServices.HandleRef;
 using P = System.IntPtr;
 
-/// <summary>
-/// The FlatBuffers side of the stand-in server. Send, Query, RouteSend and MarketSend hand the message
-/// type and bytes to MessageHook; each reply it returns (message type, bytes) is delivered through
-/// OnUndefineMessage. With no hook, or a null result, there is no reply, as from a server that does not
-/// know the message. Tests set it to play the server.
-/// </summary>
-public static class DalretixStandIn {
-  public static Func<short, byte[], IEnumerable<KeyValuePair<short, byte[]>>> MessageHook;
-}
-
 internal partial class dalretix_csharpPINVOKE {
 
-  /// <summary>State of one api: the registered Spis, the trader api inside an ADMINApi, the order book.</summary>
+  /// <summary>A session, one an api: the registered Spis, the trader api inside an ADMINApi, the subscribed topics.</summary>
   internal sealed class Server {
+    public static readonly List<Server> All = new List<Server>();
     public P Spi, MSpi, Trader;
-    public readonly List<P> Orders = new List<P>();
-    public long Seq;
+    public readonly HashSet<string> Topics = new HashSet<string>();
     public short LoginSeq;
+
+    public Server() {
+      lock (Gate)
+        All.Add(this);
+    }
   }
 
   // Spi slots, as ADMINSpi/GALRETRASpi number their delegates (0-35), and MARKETSpi (0-4).
   const int OnSocketStatus = 0, OnLogin = 1, OnLoginAlgo = 2, OnLogout = 3, OnOrderEvent = 4, OnAlgoOrderEvent = 5,
-    OnAlgoReject = 6, OnCancelReject = 10, OnTransferCash = 11, OnTwoMarketTransferCash = 12, OnQueryBalance = 13,
+    OnAlgoReject = 6, OnTradeEvent = 7, OnPositionReport = 8, OnBalanceReport = 9, OnCancelReject = 10, OnTransferCash = 11, OnTwoMarketTransferCash = 12, OnQueryBalance = 13,
     OnQueryOrder = 14, OnQueryPosition = 15, OnQueryTrade = 16, OnAlgoParentOrder = 17, OnQueryTmFundTransferOrder = 18,
     OnQueryAccountCash = 19, OnQueryTradingSecurity = 20, OnQueryNonTradingSecurity = 21,
     OnQueryClientSecurityAccount = 23, OnIPOQuota = 24, OnQueryClientAccount = 25, OnUndefineMessage = 26,
     OnStrategyList = 29, OnStrategyInit = 30, OnStrategyAction = 31, OnStrategyUpdate = 32,
     OnTraStrategyTemplateAction = 33, OnExecStrategyList = 34, OnQueryTraStrategyTemplate = 35;
-  const int OnMarketSubscribe = 1, OnMarketUnSubscribe = 2, OnMarketUndefineMessage = 4;
+  const int OnMarketSubscribe = 1, OnMarketUnSubscribe = 2, OnQuotation = 3;
 
   const int RejectUnknownOrder = 100, RejectFinishedOrder = 101;
 
@@ -129,6 +126,11 @@ internal partial class dalretix_csharpPINVOKE {
     return Call(api, s => serve(s, request.Handle));
   }
 
+  /// <summary>
+  /// Acknowledges a subscription (or its end), then changes the session's topics: a subscribed topic that
+  /// names a trading security gets its quotation at once, and after each fill in it; an unsubscribed one
+  /// gets no more.
+  /// </summary>
   static int CallMarket(H api, H request, int slot) {
     Server s = Srv(api);
     if (request.Handle == P.Zero)
@@ -136,7 +138,33 @@ internal partial class dalretix_csharpPINVOKE {
     if (s.MSpi == P.Zero)
       return (int)ErrorCode.ERROR_NULL_SPI;
     Post(s.MSpi, slot, NewF("requestId", Get<long>(request.Handle, "requestId")));
+    Obj topics = O(Child(request.Handle, "topics"));
+    lock (Gate) {
+      foreach (string topic in VL(topics).Select(Cv<string>)) {
+        Sec sec = Broker.Securities.FirstOrDefault(x => MdSymbol(x) == topic);
+        if (slot == OnMarketUnSubscribe) {
+          s.Topics.Remove(topic);
+        } else if (sec != null) {
+          s.Topics.Add(topic);
+          Post(s.MSpi, OnQuotation, Quote(sec));
+        }
+      }
+    }
     return (int)ErrorCode.CORRECT;
+  }
+
+  /// <summary>A security's quotation: its price, five levels a tick apart on each side, today's volume.</summary>
+  static P Quote(Sec sec) {
+    P q = NewF("mdSymbol", MdSymbol(sec), "name", sec.Name, "exchange", ExchangeOf(sec.Market), "preclose", sec.Price,
+      "lastPrice", sec.Price, "openPrice", sec.Price, "highestPrice", sec.Price, "lowestPrice", sec.Price,
+      "upperLimitPrice", Math.Round(sec.Price * 1.1, 2), "lowerLimitPrice", Math.Round(sec.Price * 0.9, 2),
+      "tradedVolume", sec.Volume, "turnover", sec.Turnover);
+    int[] levels = { 1, 2, 3, 4, 5 };
+    O(Child(q, "askPrices")).L = levels.Select(i => (object)Math.Round(sec.Price + i * sec.TickSize, 3)).ToList();
+    O(Child(q, "bidPrices")).L = levels.Select(i => (object)Math.Round(sec.Price - i * sec.TickSize, 3)).ToList();
+    O(Child(q, "askSizes")).L = levels.Select(i => (object)(100.0 * i)).ToList();
+    O(Child(q, "bidSizes")).L = levels.Select(i => (object)(100.0 * i)).ToList();
+    return q;
   }
 
   static long Now() {
@@ -171,72 +199,54 @@ internal partial class dalretix_csharpPINVOKE {
   }
 
   /// <summary>Copies of the booked orders matching the request's account, orderId and clientOrderId (0 = any).</summary>
-  static IEnumerable<P> Book(Server s, P request) {
+  static IEnumerable<P> Book(P request) {
     long account = Get<long>(request, "account"), orderId = Get<long>(request, "orderId");
     long clientOrderId = Get<long>(request, "clientOrderId");
-    P[] orders;
-    lock (s)
-      orders = s.Orders.ToArray();
-    return orders.Where(o => (account == 0 || Get<long>(o, "account") == account)
-        && (orderId == 0 || Get<long>(o, "orderId") == orderId)
-        && (clientOrderId == 0 || Get<long>(o, "clientOrderId") == clientOrderId))
-      .Select(Clone).ToList();
+    lock (Gate)
+      return Orders.Where(o => (account == 0 || Get<long>(o, "account") == account)
+          && (orderId == 0 || Get<long>(o, "orderId") == orderId)
+          && (clientOrderId == 0 || Get<long>(o, "clientOrderId") == clientOrderId))
+        .Select(Clone).ToList();
   }
 
-  // History requests whose answers the SDK hands over through the typed list callbacks (isHistory set), as
-  // the message types number them: QueryHistoryBalanceRequest 68, QueryHistoryOrderRequest 74,
-  // QueryHistoryPositionRequest 75, QueryHistoryTradeRequest 77. Each starts with RequestId, Account.
-  const int QueryHistoryBalance = 68, QueryHistoryOrder = 74, QueryHistoryPosition = 75, QueryHistoryTrade = 77;
-
-  /// <summary>Answers a history request from the book (orders) or with the plain records the live queries give.</summary>
-  static bool AnswerHistory(Server s, int msgType, byte[] bytes) {
-    if (msgType != QueryHistoryBalance && msgType != QueryHistoryOrder && msgType != QueryHistoryPosition && msgType != QueryHistoryTrade)
-      return false;
-    var bb = new Google.FlatBuffers.ByteBuffer(bytes);
-    var table = new Google.FlatBuffers.Table(bb.GetInt(bb.Position) + bb.Position, bb);
-    Func<int, long> field = slot => { int o = table.__offset(4 + 2 * slot); return o != 0 ? bb.GetLong(o + table.bb_pos) : 0; };
-    P q = NewF("requestId", field(0), "account", field(1));
-    if (msgType == QueryHistoryOrder)
-      Post(s.Spi, OnQueryOrder, List(q, true, Book(s, q)));
-    else if (msgType == QueryHistoryBalance)
-      Post(s.Spi, OnQueryBalance, List(q, true, new[] { NewF("account", field(1), "tradingDay", Today()) }));
-    else
-      Post(s.Spi, msgType == QueryHistoryTrade ? OnQueryTrade : OnQueryPosition, List(q, true));
-    return true;
+  /// <summary>The account's positions, valued at their securities' prices. Called under Gate.</summary>
+  static List<P> Positions(long account) {
+    return Broker.Positions.Where(h => h.Account == account).Select(h => {
+      double price = FindSec(h.Symbol, (int)h.Market)?.Price ?? h.CostPrice;
+      return NewF("account", h.Account, "securityAccount", SecurityAccountOf(h.Account), "symbol", h.Symbol, "market", h.Market,
+        "yesterdayQty", h.YesterdayQty, "availableQty", h.Qty, "lastestQty", h.Qty, "costPrice", h.CostPrice,
+        "profitAndLoss", (price - h.CostPrice) * h.Qty, "marketValue", price * h.Qty, "tradingDay", Today());
+    }).ToList();
   }
 
-  /// <summary>FlatBuffers messages: the hook plays the server; its replies come back through OnUndefineMessage.</summary>
+  /// <summary>The account's balance: its trading cash and the value of its positions. Called under Gate.</summary>
+  static List<P> Balances(long account) {
+    Account a = Acct(account);
+    if (a == null)
+      return new List<P>();
+    double value = Value(account);
+    return new List<P> { NewF("account", account, "initialBalance", a.Initial, "availableBalance", a.MainDesk,
+      "marketValue", value, "totalAsset", a.MainDesk + value, "cashAsset", a.MainDesk, "withdrawableBalance", a.MainDesk,
+      "tradingDay", Today()) };
+  }
+
+  static string Encrypt(string text) {
+    return Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(text ?? ""));
+  }
+
+  /// <summary>FlatBuffers messages: DalretixFlat.cs answers those it knows; others get no reply.</summary>
   static int Relay(H api, int msgType, H buffer, bool market) {
     Server s = Srv(api);
     if (buffer.Handle == P.Zero)
       return (int)ErrorCode.ERROR_NULL_PARAMETERS;
-    P spi = market ? s.MSpi : s.Spi;
-    if (spi == P.Zero)
+    if ((market ? s.MSpi : s.Spi) == P.Zero)
       return (int)ErrorCode.ERROR_NULL_SPI;
     Obj b = O(buffer);
     byte[] bytes;
     lock (b)
       bytes = VL(b).Select(Cv<byte>).ToArray();
-    if (!market && AnswerHistory(s, msgType, bytes))
-      return (int)ErrorCode.CORRECT;
-    Func<short, byte[], IEnumerable<KeyValuePair<short, byte[]>>> hook = DalretixStandIn.MessageHook;
-    if (hook == null)
-      return (int)ErrorCode.CORRECT;
-    List<KeyValuePair<short, byte[]>> replies;
-    try {
-      replies = (hook((short)msgType, bytes) ?? Enumerable.Empty<KeyValuePair<short, byte[]>>()).ToList();
-    } catch (Exception e) {
-      Console.Error.WriteLine("dalretix stand-in: MessageHook threw: " + e);
-      return (int)ErrorCode.ERROR_UNKNOWN_REASONS;
-    }
-    foreach (KeyValuePair<short, byte[]> reply in replies) {
-      byte[] body = reply.Value ?? new byte[0];
-      P header = NewF("MsgType", reply.Key, "BodyLegLen", body.Length, "BodyTotalLen", body.Length,
-        "MsgId", Interlocked.Increment(ref msgId));
-      Obj vector = new Obj();
-      vector.L = body.Cast<object>().ToList();
-      Post(spi, market ? OnMarketUndefineMessage : OnUndefineMessage, true, header, New(vector));
-    }
+    if (!market)
+      Answer(s, msgType, bytes);
     return (int)ErrorCode.CORRECT;
   }
 
@@ -256,7 +266,7 @@ internal partial class dalretix_csharpPINVOKE {
   public static int ADMINApi_RouteSend__SWIG_0(H h, int a, H b) => Relay(h, a, b, false);
   public static int ADMINApi_RouteSend__SWIG_1(H h, int a, H b, H c) => Relay(h, a, b, false);
   public static int ADMINApi_MarketSend(H h, int a, H b) => Relay(h, a, b, true);
-  public static string ADMINApi_Encrypt(H h, string a) => Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(a ?? ""));
+  public static string ADMINApi_Encrypt(H h, string a) => Encrypt(a);
   public static string ADMINApi_Decrypt(H h, string a) => a;
   public static int ADMINApi_ConnectMarket(H h, string a, string b) {
     Server s = Srv(h);
@@ -295,12 +305,14 @@ internal partial class dalretix_csharpPINVOKE {
   public static string GALRETRAApi_GetInternetAddress(H h) => "127.0.0.1";
 
   /// <summary>
-  /// Connects (socket status: connected, trade server), then answers OnLogin. A client id of 0 or less,
-  /// or an empty password, is refused; otherwise loginSeq counts the logins of this api from 1.
+  /// Connects (socket status: connected, trade server), then answers OnLogin. The client id and password
+  /// must be the server's client's; loginSeq counts the logins of this api from 1.
   /// </summary>
   public static int GALRETRAApi_Login(H h, H a) => Call(h, a, (s, q) => {
     int clientId = Get<int>(q, "clientId");
-    bool ok = clientId > 0 && Get<string>(q, "password").Length > 0;
+    bool ok;
+    lock (Gate)
+      ok = clientId == Broker.Client.ClientId && Get<string>(q, "password") == Broker.Client.Password;
     short seq = 0;
     if (ok)
       lock (s)
@@ -312,15 +324,32 @@ internal partial class dalretix_csharpPINVOKE {
   public static int GALRETRAApi_Logout(H h) => Call(h, s => Post(s.Spi, OnLogout, New()));
   public static int GALRETRAApi_LoginAlgo(H h) => Call(h, s => Post(s.Spi, OnLoginAlgo, New()));
 
-  /// <summary>The order joins the book as NEW (nothing is ever filled) and OnOrderEvent reports it.</summary>
+  /// <summary>
+  /// The order joins the book as NEW, or FILLED when it reaches its security's price; OnOrderEvent reports
+  /// it. A fill also reports its trade, the position and the balance, and quotes the security to its
+  /// subscribers.
+  /// </summary>
   public static int GALRETRAApi_PlaceOrder(H h, H a) => Call(h, a, (s, q) => {
     P order = Clone(q);
-    long now = Now(), id = Interlocked.Increment(ref s.Seq);
+    long now = Now(), id = NextId();
     SetF(order, "orderId", id, "orderStatus", OrdStatus.NEW, "cumQty", 0L, "leavesQty", Get<long>(order, "orderQty"),
       "avgPrice", 0.0, "grossTradeAmt", 0.0, "orderTime", now, "transactTime", now, "tradingDay", Today());
-    lock (s)
-      s.Orders.Add(order);
-    Post(s.Spi, OnOrderEvent, Clone(order));
+    lock (Gate) {
+      Orders.Add(order);
+      P trade = Fill(order);
+      Post(s.Spi, OnOrderEvent, Clone(order));
+      if (trade == P.Zero)
+        return;
+      long account = Get<long>(order, "account");
+      Post(s.Spi, OnTradeEvent, Clone(trade));
+      foreach (P position in Positions(account).Where(x => Get<string>(x, "symbol") == Get<string>(order, "symbol")))
+        Post(s.Spi, OnPositionReport, position);
+      foreach (P balance in Balances(account))
+        Post(s.Spi, OnBalanceReport, balance);
+      Sec sec = FindSec(Get<string>(order, "symbol"), Get<int>(order, "market"));
+      foreach (Server other in Server.All.Where(x => x.MSpi != P.Zero && x.Topics.Contains(MdSymbol(sec))))
+        Post(other.MSpi, OnQuotation, Quote(sec));
+    }
   });
 
   /// <summary>
@@ -332,8 +361,8 @@ internal partial class dalretix_csharpPINVOKE {
     P order = P.Zero;
     int status = (int)OrdStatus.UNKNOWN_STATUS;
     bool canceled = false;
-    lock (s) {
-      order = s.Orders.FirstOrDefault(o => origOrderId != 0 ? Get<long>(o, "orderId") == origOrderId
+    lock (Gate) {
+      order = Orders.FirstOrDefault(o => origOrderId != 0 ? Get<long>(o, "orderId") == origOrderId
         : origClientOrderId != 0 && Get<long>(o, "clientOrderId") == origClientOrderId);
       if (order != P.Zero) {
         status = Get<int>(order, "orderStatus");
@@ -356,19 +385,34 @@ internal partial class dalretix_csharpPINVOKE {
       "rejectText", known ? "订单已结束，不能撤单" : "订单不存在"));
   });
 
-  public static int GALRETRAApi_QueryOrder(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnQueryOrder, List(q, false, Book(s, q))));
+  public static int GALRETRAApi_QueryOrder(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnQueryOrder, List(q, false, Book(q))));
   public static int GALRETRAApi_QueryHistoryOrder(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnQueryOrder, List(q, true)));
-  public static int GALRETRAApi_QueryTrade(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnQueryTrade, List(q)));
+  public static int GALRETRAApi_QueryTrade(H h, H a) => Call(h, a, (s, q) => {
+    lock (Gate)
+      Post(s.Spi, OnQueryTrade, List(q, false, Trades.Where(t => Get<long>(t, "account") == Get<long>(q, "account")).Select(Clone).ToList()));
+  });
   public static int GALRETRAApi_QueryHistoryTrade(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnQueryTrade, List(q, true)));
-  public static int GALRETRAApi_QueryPosition(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnQueryPosition, List(q)));
-  public static int GALRETRAApi_QueryBalance(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnQueryBalance,
-    List(q, false, new[] { NewF("account", Get<long>(q, "account"), "tradingDay", Today()) })));
+  public static int GALRETRAApi_QueryPosition(H h, H a) => Call(h, a, (s, q) => {
+    lock (Gate)
+      Post(s.Spi, OnQueryPosition, List(q, false, Positions(Get<long>(q, "account"))));
+  });
+  public static int GALRETRAApi_QueryBalance(H h, H a) => Call(h, a, (s, q) => {
+    lock (Gate)
+      Post(s.Spi, OnQueryBalance, List(q, false, Balances(Get<long>(q, "account"))));
+  });
   public static int GALRETRAApi_QueryAccountCash(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnQueryAccountCash,
     NewF("requestId", Get<long>(q, "requestId"), "account", Get<long>(q, "account"),
       "transferCashType", Get<int>(q, "transferCashType"), "isSuccess", true, "text", "")));
   public static int GALRETRAApi_QueryTmFundTransferOrder(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnQueryTmFundTransferOrder, List(q)));
-  public static int GALRETRAApi_QueryTradingSecurity(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnQueryTradingSecurity, List(q)));
-  public static int GALRETRAApi_QueryNonTradingSecurity(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnQueryNonTradingSecurity, List(q)));
+  public static int GALRETRAApi_QueryTradingSecurity(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnQueryTradingSecurity,
+    List(q, false, Broker.Securities.Select(x => NewF("symbol", x.Symbol, "name", x.Name, "mdSymbol", MdSymbol(x),
+      "exchange", ExchangeOf(x.Market), "market", x.Market, "securityCategory", x.Category, "securitySecCategory", x.SecCategory,
+      "tickSize", x.TickSize)).ToList())));
+  public static int GALRETRAApi_QueryNonTradingSecurity(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnQueryNonTradingSecurity,
+    List(q, false, Broker.NonTradingSecurities.Select(x => NewF("symbol", x.Symbol, "name", x.Name, "mdSymbol", MdSymbol(x),
+      "market", x.Market, "underlyingSymbol", x.UnderlyingSymbol, "underlyingMdsymbol", MdSymbol(new Sec { Symbol = x.UnderlyingSymbol, Market = x.Market }),
+      "updateTime", Now(), "nonTradingType", x.Type, "lastPrice", x.Price, "highQty", x.HighQty, "lowQty", x.LowQty,
+      "lotSize", x.LotSize, "tickSize", x.TickSize, "securityCategory", x.Category, "securitySecCategory", x.SecCategory)).ToList())));
   public static int GALRETRAApi_QueryAlgoParentOrder(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnAlgoParentOrder, List(q)));
   public static int GALRETRAApi_QueryHistoryAlgoParentOrder(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnAlgoParentOrder, List(q, true)));
   public static int GALRETRAApi_QueryClientSecurityAccount(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnQueryClientSecurityAccount, List(q)));
@@ -377,19 +421,19 @@ internal partial class dalretix_csharpPINVOKE {
 
   /// <summary>Transfers are done at once: the report echoes the request with an order id, FILLED.</summary>
   public static int GALRETRAApi_TransferCash(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnTransferCash,
-    NewF("clientOrderId", Get<long>(q, "clientOrderId"), "account", Get<long>(q, "account"), "orderId", Interlocked.Increment(ref s.Seq),
+    NewF("clientOrderId", Get<long>(q, "clientOrderId"), "account", Get<long>(q, "account"), "orderId", NextId(),
       "status", OrdStatus.FILLED, "currency", Get<int>(q, "currency"), "side", Get<int>(q, "side"),
       "transferAmount", Get<double>(q, "transferAmount"), "transactTime", Now())));
   public static int GALRETRAApi_TwoMarketTransferCash(H h, H a) => Call(h, a, (s, q) => {
     P report = Clone(q);
-    SetF(report, "orderId", Interlocked.Increment(ref s.Seq), "status", OrdStatus.FILLED, "transactTime", Now());
+    SetF(report, "orderId", NextId(), "status", OrdStatus.FILLED, "transactTime", Now());
     Post(s.Spi, OnTwoMarketTransferCash, report);
   });
 
   /// <summary>The algo platform is not played: parent orders are acknowledged, actions on them refused.</summary>
   public static int GALRETRAApi_PlaceAlgoOrder(H h, H a) => Call(h, a, (s, q) => {
     P report = Clone(q);
-    SetF(report, "orderId", Interlocked.Increment(ref s.Seq), "transactTime", Now());
+    SetF(report, "orderId", NextId(), "transactTime", Now());
     Post(s.Spi, OnAlgoOrderEvent, report);
   });
   public static int GALRETRAApi_AlgoAction(H h, H a) => Call(h, a, (s, q) => Post(s.Spi, OnAlgoReject,

@@ -66,7 +66,7 @@ namespace QualaRex.Tests
         private static OrderReportEx Place(long account, Side side)
         {
             var clientOrderId = API.GetClientOrderID();
-            API.SendAPIMessage(new NewSingleOrder { account = account, clientOrderId = clientOrderId, symbol = "600000", market = Market.SH_A, side = side, orderType = OrdType.LIMIT, price = 10.5, orderQty = 300 });
+            API.SendAPIMessage(new NewSingleOrder { account = account, clientOrderId = clientOrderId, symbol = "600000", market = Market.SH_A, side = side, orderType = OrdType.LIMIT, price = side == Side.BUY ? 10.0 : 11.0, orderQty = 300 });
             OrderReportEx order = null;
             Assert.True(TestEnv.WaitFor(() => (order = Context.DataContext.FirstOrDefault<OrderReportEx>(x => x.ClientOrderId == clientOrderId)) != null));
             return order;

@@ -1,6 +1,4 @@
 using galretra;
-using galretra.flat;
-using Google.FlatBuffers;
 using QualaRex.Framework;
 using QualaRex.Trade.Interaction;
 using QualaRex.Trade.Interaction.Helper;
@@ -11,59 +9,20 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using Xunit;
-using Market = galretra.Market;
-using Side = galretra.Side;
-using OrdStatus = galretra.OrdStatus;
-using OrdType = galretra.OrdType;
 using TransferCashType = galretra.flat.TransferCashType;
 
 namespace QualaRex.Tests
 {
     /// <summary>
     /// The interaction layer as the program runs it: API.Init, a login, then its calls, with the dalretix
-    /// stand-in as the server and, for FlatBuffers messages, each test's hook building the replies.
+    /// stand-in as the server (its data: stubs/dalretix/DalretixData.json). The server's state lives as long
+    /// as the test run, so each test checks what its own requests changed.
     /// </summary>
-    public class InteractionTests : IDisposable
+    public class InteractionTests
     {
         public InteractionTests() { TestEnv.Login(); }
 
-        public void Dispose() { DalretixStandIn.MessageHook = null; }
-
-        private static KeyValuePair<short, byte[]> Reply(galretra.flat.MsgType type, FlatBufferBuilder builder, int root)
-        {
-            builder.Finish(root);
-            return new KeyValuePair<short, byte[]>((short)type, builder.SizedByteArray());
-        }
-
-        /// <summary>
-        /// A report list reply (RequestId, IsSuccess, IsLast, IsHistory, Reports, Text) holding the given reports.
-        /// </summary>
-        private static KeyValuePair<short, byte[]> ListReply(galretra.flat.MsgType type, FlatBufferBuilder b, long requestId, bool history, params int[] reports)
-        {
-            b.StartVector(4, reports.Length, 4);
-            for (int i = reports.Length - 1; i >= 0; i--)
-            {
-                b.AddOffset(reports[i]);
-            }
-            var vector = b.EndVector();
-            b.StartTable(6);
-            b.AddLong(0, requestId, 0);
-            b.AddBool(1, true, false);
-            b.AddBool(2, true, false);
-            b.AddBool(3, history, false);
-            b.AddOffset(4, vector.Value, 0);
-            return Reply(type, b, b.EndTable());
-        }
-
-        /// <summary>
-        /// Every request table starts with its RequestId.
-        /// </summary>
-        private static long RequestIdOf(byte[] bytes)
-        {
-            var bb = new ByteBuffer(bytes);
-            var table = new Table(bb.GetInt(0), bb);
-            return bb.GetLong(table.__offset(4) + table.bb_pos);
-        }
+        private static readonly long Today = DateTime.Today.ToyyyyMMdd000000000();
 
         private static List<object> Collect(Action<Action<IEnumerable>> query)
         {
@@ -73,13 +32,21 @@ namespace QualaRex.Tests
             return items;
         }
 
-        private static OrderReportEx PlaceOrder(long account, string symbol, long qty)
+        private static OrderReportEx PlaceOrder(long account, string symbol, Market market, Side side, double price, long qty, BusinessType businessType = BusinessType.Auction)
         {
             var clientOrderId = API.GetClientOrderID();
-            API.SendAPIMessage(new NewSingleOrder { account = account, clientOrderId = clientOrderId, symbol = symbol, market = Market.SH_A, side = Side.BUY, orderType = OrdType.LIMIT, price = 10.5, orderQty = qty });
+            API.SendAPIMessage(new NewSingleOrder { account = account, clientOrderId = clientOrderId, symbol = symbol, market = market, side = side, orderType = OrdType.LIMIT, price = price, orderQty = qty, businessType = businessType });
             OrderReportEx order = null;
             Assert.True(TestEnv.WaitFor(() => (order = Context.DataContext.FirstOrDefault<OrderReportEx>(x => x.ClientOrderId == clientOrderId)) != null));
             return order;
+        }
+
+        private static PositionEx Position(long account, string symbol)
+        {
+            API.QueryPosition(account);
+            PositionEx position = null;
+            Assert.True(TestEnv.WaitFor(() => (position = Context.DataContext.FirstOrDefault<PositionEx>(x => x.Account == account && x.Symbol == symbol)) != null));
+            return position;
         }
 
         [Fact]
@@ -87,20 +54,59 @@ namespace QualaRex.Tests
         {
             Assert.Equal(7, Context.ClientID);
             Assert.False(string.IsNullOrEmpty(Context.P));
-            var refused = Assert.Throws<Exception>(() => API.Login(8, ""));
+            var refused = Assert.Throws<Exception>(() => API.Login(7, "wrong"));
             Assert.Equal("用户名或密码错误", refused.Message);
         }
 
         [Fact]
-        public void An_order_is_placed_cancelled_and_a_second_cancel_is_rejected()
+        public void The_start_loads_accounts_securities_balance_positions_orders_and_menus()
         {
-            var order = PlaceOrder(1001, "600000", 300);
+            Assert.Equal(new long[] { 1001, 1002 }, CsrAccountEx.QueryClientAccountRequest().Select(x => x.AccountId));
+            Assert.Equal("A000000001", CsrSecurityAccountEx.QueryClientSecurityAccountRequest().Single(x => x.AccountId == 1001).SecurityAccount);
+            Security.QueryTradingSecurityRequest();
+            Assert.True(TestEnv.WaitFor(() => Context.DataContext.FirstOrDefault<Security>(x => x.Symbol == "600000")?.Mdsymbol == "600000.SH"));
+
+            API.QueryBalance(1001);
+            API.QueryOrderWithCallback(1001);
+            BalanceEx balance = null;
+            Assert.True(TestEnv.WaitFor(() => (balance = Context.DataContext.FirstOrDefault<BalanceEx>(1001)) != null));
+            Assert.Equal(balance.AvailableBalance + balance.MarketValue, balance.TotalAsset, 6);
+            Assert.True(Position(1001, "600000").LastestQty > 0);
+
+            var menus = SysMenuEx.QueryClientMenusRequest();
+            var leaves = menus.Where(x => x.ParentMId != 0).ToList();
+            Assert.Equal(21, leaves.Select(x => x.FunctionCode).Distinct().Count());
+            Assert.All(leaves, x => Assert.Contains(menus, y => y.MenuId == x.ParentMId && y.ParentMId == 0));
+        }
+
+        [Fact]
+        public void An_order_at_the_price_is_filled_and_moves_the_position_and_the_cash()
+        {
+            var position = Position(1002, "000001");
+            long held = position.LastestQty;
+            API.QueryBalance(1002);
+            BalanceEx balance = null;
+            Assert.True(TestEnv.WaitFor(() => (balance = Context.DataContext.FirstOrDefault<BalanceEx>(1002)) != null));
+            double cash = balance.AvailableBalance;
+
+            var order = PlaceOrder(1002, "000001", Market.SZ_A, Side.BUY, 11.9, 100);
+
+            Assert.Equal(OrdStatus.FILLED, order.OrderStatus);
+            Assert.Equal(11.8, order.AvgPrice);
+            Assert.True(TestEnv.WaitFor(() => Context.DataContext.Any<TradeReportEx>(x => x.OrderId == order.OrderId && x.LastQty == 100)));
+            Assert.True(TestEnv.WaitFor(() => position.LastestQty == held + 100));
+            Assert.True(TestEnv.WaitFor(() => Math.Abs(balance.AvailableBalance - (cash - 1180)) < 1e-6));
+        }
+
+        [Fact]
+        public void An_order_short_of_the_price_stays_open_is_cancelled_and_a_second_cancel_is_rejected()
+        {
+            var order = PlaceOrder(1001, "600000", Market.SH_A, Side.BUY, 10.0, 300);
             Assert.Equal(OrdStatus.NEW, order.OrderStatus);
             Assert.Equal(300, order.LeavesQty);
             Assert.True(order.CanCancel);
 
-            var cancel = new OrderCancelRequest { account = 1001, clientOrderId = API.GetRequestID(), origOrderId = order.OrderId, origClientOrderId = order.ClientOrderId };
-            API.SendAPIMessage(cancel);
+            API.SendAPIMessage(new OrderCancelRequest { account = 1001, clientOrderId = API.GetRequestID(), origOrderId = order.OrderId, origClientOrderId = order.ClientOrderId });
             Assert.True(TestEnv.WaitFor(() => order.OrderStatus == OrdStatus.CANCELED));
             Assert.False(order.CanCancel);
 
@@ -111,225 +117,85 @@ namespace QualaRex.Tests
         }
 
         [Fact]
-        public void Orders_and_balance_are_queried_into_DataContext()
+        public void History_queries_answer_with_the_days_orders_trades_flows_and_open_orders()
         {
-            var order = PlaceOrder(1002, "600036", 100);
-            var orders = API.QueryOrder(1002);
-            Assert.Contains(orders, x => x.OrderId == order.OrderId && x.Symbol == "600036");
-            Assert.Same(order, orders.Single(x => x.OrderId == order.OrderId));
+            var filled = PlaceOrder(1001, "600036", Market.SH_A, Side.BUY, 35.2, 100);
+            var open = PlaceOrder(1001, "600036", Market.SH_A, Side.SELL, 36.0, 100);
 
-            API.QueryBalance(1002);
-            Assert.True(TestEnv.WaitFor(() => Context.DataContext.FirstOrDefault<BalanceEx>(1002) != null));
+            var orders = Collect(cb => HistoryOrderReprotEx.QueryHistory(1001, Today, Today, cb)).Cast<HistoryOrderReprotEx>().ToList();
+            Assert.Contains(orders, x => x.OrderId == filled.OrderId && x.OrderStatus == OrdStatus.FILLED);
+            Assert.Contains(Collect(cb => HistoryTradeReportEx.QueryHistory(1001, Today, Today, cb)).Cast<HistoryTradeReportEx>(), x => x.OrderId == filled.OrderId);
+            Assert.Contains(Collect(cb => HistoryPositionEx.QueryHistory(1001, Today, Today, cb)).Cast<HistoryPositionEx>(), x => x.Symbol == "600036");
+            Assert.Single(Collect(cb => HistoryBalanceEx.QueryHistory(1001, Today, Today, cb)));
+            Assert.Empty(Collect(cb => HistoryOrderReprotEx.QueryHistory(1001, 20200101000000000, 20200102000000000, cb)));
+
+            var flows = Collect(cb => FundSecClearFlowReportEx.QueryHistory(1001, Today, Today, cb)).Cast<FundSecClearFlowReportEx>();
+            Assert.Contains(flows, x => x.Symbol == "600036" && x.OccurBalance == -3520);
+            var unfinished = Collect(cb => UnfinishedOrderReportEx.QueryHistory(1001, Today, Today, cb)).Cast<UnfinishedOrderReportEx>().ToList();
+            Assert.Contains(unfinished, x => x.FlowId == open.OrderId.ToString());
+            Assert.DoesNotContain(unfinished, x => x.FlowId == filled.OrderId.ToString());
+            Assert.Equal(50000, Collect(cb => FundTransferOrderReportEx.QueryHistory(1001, 20261201000000000, 20261201000000000, cb)).Cast<FundTransferOrderReportEx>().Single().TransferAmt);
         }
 
         [Fact]
-        public void History_queries_answer_their_callbacks()
+        public void IPO_queries_answer_with_the_accounts_quotas_subscriptions_matches_and_lucky_records()
         {
-            var order = PlaceOrder(1003, "601318", 200);
-            long today = DateTime.Today.ToyyyyMMdd000000000();
+            Assert.Equal(5000, IPOQuotaReportEx.Query(1001).Single().AvailableQty);
+            Assert.Single(Collect(cb => IPOQuotaReportEx.QueryHistory(1001, 20261201000000000, Today, cb)));
+            var ipo = PlaceOrder(1001, "732001", Market.SH_A, Side.BUY, 12.3, 1000, BusinessType.IPO);
+            PlaceOrder(1001, "600000", Market.SH_A, Side.BUY, 9.0, 100);
 
-            var orders = Collect(cb => HistoryOrderReprotEx.QueryHistory(1003, today, today, cb));
-            Assert.Contains(orders.Cast<HistoryOrderReprotEx>(), x => x.OrderId == order.OrderId);
-            var balances = Collect(cb => HistoryBalanceEx.QueryHistory(1003, today, today, cb));
-            Assert.Single(balances.Cast<HistoryBalanceEx>());
-            Assert.Empty(Collect(cb => HistoryTradeReportEx.QueryHistory(1003, today, today, cb)));
-
-            DalretixStandIn.MessageHook = (type, bytes) =>
-            {
-                var request = QueryFundSecClearFlowRequest.GetRootAsQueryFundSecClearFlowRequest(new ByteBuffer(bytes));
-                var b = new FlatBufferBuilder(256);
-                var flowId = b.CreateString("F1");
-                FundSecClearFlowReport.StartFundSecClearFlowReport(b);
-                FundSecClearFlowReport.AddFlowId(b, flowId);
-                FundSecClearFlowReport.AddAccount(b, request.Account);
-                var flow = FundSecClearFlowReport.EndFundSecClearFlowReport(b);
-                var reports = FundSecClearFlowReportList.CreateReportsVector(b, new[] { flow });
-                return new[] { Reply(galretra.flat.MsgType.FundSecClearFlowReportList, b, FundSecClearFlowReportList.CreateFundSecClearFlowReportList(b, request.RequestId, true, true, true, reports).Value) };
-            };
-            var flows = Collect(cb => FundSecClearFlowReportEx.QueryHistory(1003, today, today, cb)).Cast<FundSecClearFlowReportEx>().ToList();
-            Assert.Equal("F1", flows.Single().FlowId);
+            Assert.Equal(ipo.OrderId, Collect(cb => IPOOrderReportEx.QueryIPOHistory(1001, Today, Today, cb)).Cast<IPOOrderReportEx>().Single(x => x.OrderId == ipo.OrderId).OrderId);
+            Assert.DoesNotContain(Collect(cb => IPOOrderReportEx.QueryIPOHistory(1001, Today, Today, cb)).Cast<IPOOrderReportEx>(), x => x.Symbol == "600000");
+            var match = Collect(cb => IPOMatchReportEx.QueryHistory(1001, Today, Today, cb)).Cast<IPOMatchReportEx>().Single(x => x.MatchId == ipo.OrderId);
+            Assert.Equal(2, match.OccurQty);
+            Assert.Equal("732001", Collect(cb => IPOLuckyReportEx.QueryHistory(1001, 20261201000000000, 20261231000000000, cb)).Cast<IPOLuckyReportEx>().Single().Symbol);
         }
 
         [Fact]
-        public void Client_menus_and_accounts_come_from_the_server()
+        public void A_two_market_transfer_moves_cash_and_one_short_of_cash_is_refused()
         {
-            DalretixStandIn.MessageHook = (type, bytes) =>
-            {
-                var b = new FlatBufferBuilder(256);
-                if (type == (short)galretra.flat.MsgType.QueryClientMenusRequest)
-                {
-                    var id = QueryClientMenusRequest.GetRootAsQueryClientMenusRequest(new ByteBuffer(bytes)).RequestId;
-                    var name1 = b.CreateString("交易");
-                    var name2 = b.CreateString("普通委托");
-                    var code2 = b.CreateString("stock_order");
-                    var top = SysMenu.CreateSysMenu(b, 1, 0, name1, default(StringOffset), 1);
-                    var child = SysMenu.CreateSysMenu(b, 2, 1, name2, code2, 1);
-                    var data = QueryClientMenusReport.CreateDataVector(b, new[] { top, child });
-                    return new[] { Reply(galretra.flat.MsgType.QueryClientMenusReport, b, QueryClientMenusReport.CreateQueryClientMenusReport(b, id, data, true).Value) };
-                }
-                var requestId = galretra.flat.QueryClientAccountRequest.GetRootAsQueryClientAccountRequest(new ByteBuffer(bytes)).RequestId;
-                var account = CsrAccountInfo.CreateCsrAccountInfo(b, 1, 88001);
-                var accounts = QueryClientAccountReport.CreateDataVector(b, new[] { account });
-                return new[] { Reply(galretra.flat.MsgType.QueryClientAccountReport, b, QueryClientAccountReport.CreateQueryClientAccountReport(b, requestId, accounts, true).Value) };
-            };
+            var twoMarket = TransferCashReportEx.QueryAccountCashRequest(1002, TransferCashType.TWO_MARKET).AvailableBalance;
+            var mainDesk = TransferCashReportEx.QueryAccountCashRequest(1002, TransferCashType.MAIN_DESK).AvailableBalance;
+            Assert.True(twoMarket > 0);
 
-            var menus = SysMenuEx.QueryClientMenusRequest();
-            Assert.Equal(new long[] { 1, 2 }, menus.Select(x => x.MenuId));
-            Assert.Equal("stock_order", menus.Single(x => x.ParentMId == 1).FunctionCode);
+            TwoMarketTransferCashReportEx.TwoMarketTransferCashRequest(1002, TransferCashType.TWO_MARKET, galretra.flat.Currency.CNY, galretra.flat.TransferSide.Transfer, twoMarket);
+            TwoMarketTransferCashReportEx done = null;
+            Assert.True(TestEnv.WaitFor(() => (done = Context.DataContext.FirstOrDefault<TwoMarketTransferCashReportEx>(x => x.Account == 1002 && x.Amount == twoMarket)) != null));
+            Assert.Equal(galretra.flat.OrdStatus.FILLED, done.Status);
+            Assert.Equal(0, done.PostAmount);
+            Assert.Equal(mainDesk + twoMarket, TransferCashReportEx.QueryAccountCashRequest(1002, TransferCashType.MAIN_DESK).AvailableBalance);
 
-            CsrAccountEx.QueryClientAccountRequest();
-            Assert.True(TestEnv.WaitFor(() => Context.DataContext.Any<CsrAccountEx>(x => x.AccountId == 88001)));
+            TwoMarketTransferCashReportEx.TwoMarketTransferCashRequest(1002, TransferCashType.TWO_MARKET, galretra.flat.Currency.CNY, galretra.flat.TransferSide.Transfer, 1);
+            TwoMarketTransferCashReportEx refused = null;
+            Assert.True(TestEnv.WaitFor(() => (refused = Context.DataContext.FirstOrDefault<TwoMarketTransferCashReportEx>(x => x.Account == 1002 && x.Amount == 1)) != null));
+            Assert.Equal(galretra.flat.OrdStatus.REJECTED, refused.Status);
+            Assert.Equal("可用资金不足", refused.RejectText);
+
+            TwoMarketTransferCashReportEx.TwoMarketTransferCashRequest(1002, TransferCashType.TWO_MARKET, galretra.flat.Currency.CNY, galretra.flat.TransferSide.Inner, twoMarket);
+            var history = Collect(cb => HistoryTwoMarketTransferCashReportEx.QueryHistory(1002, Today, Today, cb)).Cast<HistoryTwoMarketTransferCashReportEx>();
+            Assert.Contains(history, x => x.OrderId == done.OrderId);
         }
 
         [Fact]
-        public void The_other_history_and_IPO_queries_answer_through_their_parsers()
+        public void Passwords_are_checked_and_a_changed_one_replaces_the_old()
         {
-            DalretixStandIn.MessageHook = (type, bytes) =>
-            {
-                var b = new FlatBufferBuilder(256);
-                var id = RequestIdOf(bytes);
-                switch ((galretra.flat.MsgType)type)
-                {
-                    case galretra.flat.MsgType.QueryHistoryUnfinishedOrderRequest:
-                        var symbol = b.CreateString("600001");
-                        UnfinishedOrderReport.StartUnfinishedOrderReport(b);
-                        UnfinishedOrderReport.AddSymbol(b, symbol);
-                        return new[] { ListReply(galretra.flat.MsgType.UnfinishedOrderReportList, b, id, true, UnfinishedOrderReport.EndUnfinishedOrderReport(b).Value) };
-                    case galretra.flat.MsgType.QueryHistoryFundTransferOrderRequest:
-                        FundTransferOrderReport.StartFundTransferOrderReport(b);
-                        FundTransferOrderReport.AddOrderId(b, 11);
-                        return new[] { ListReply(galretra.flat.MsgType.FundTransferOrderReportList, b, id, true, FundTransferOrderReport.EndFundTransferOrderReport(b).Value) };
-                    case galretra.flat.MsgType.QueryHistoryTmFundTransferOrderRequest:
-                        var transfer = galretra.flat.TwoMarketTransferCashReport.CreateTwoMarketTransferCashReport(b, 0, 12);
-                        return new[] { ListReply(galretra.flat.MsgType.TmFundTransferOrderReportList, b, id, true, transfer.Value) };
-                    case galretra.flat.MsgType.QueryHistoryIPOQuotaRequest:
-                        IPOQuotaReport.StartIPOQuotaReport(b);
-                        IPOQuotaReport.AddQuotaId(b, 13);
-                        return new[] { ListReply(galretra.flat.MsgType.IPOQuotaReportList, b, id, true, IPOQuotaReport.EndIPOQuotaReport(b).Value) };
-                    case galretra.flat.MsgType.QueryHistoryIPOOrderRequest:
-                        var order = galretra.flat.OrderReport.CreateOrderReport(b, 0, 0, 14);
-                        return new[] { ListReply(galretra.flat.MsgType.IPOOrderReportList, b, id, true, order.Value) };
-                    default:
-                        IPOMatchReport.StartIPOMatchReport(b);
-                        IPOMatchReport.AddMatchId(b, 15);
-                        return new[] { ListReply(galretra.flat.MsgType.IPOMatchReportList, b, id, true, IPOMatchReport.EndIPOMatchReport(b).Value) };
-                }
-            };
-
-            Assert.Equal("600001", Collect(cb => UnfinishedOrderReportEx.QueryHistory(1007, 20260101, 20261231, cb)).Cast<UnfinishedOrderReportEx>().Single().Symbol);
-            Assert.Equal(11, Collect(cb => FundTransferOrderReportEx.QueryHistory(1007, 20260101, 20261231, cb)).Cast<FundTransferOrderReportEx>().Single().OrderId);
-            Assert.Equal(12, Collect(cb => HistoryTwoMarketTransferCashReportEx.QueryHistory(1007, 20260101, 20261231, cb)).Cast<HistoryTwoMarketTransferCashReportEx>().Single().OrderId);
-            Assert.Equal(13, Collect(cb => IPOQuotaReportEx.QueryHistory(1007, 20260101, 20261231, cb)).Cast<HistoryIPOQuotaReportEx>().Single().QuotaId);
-            Assert.Equal(14, Collect(cb => IPOOrderReportEx.QueryIPOHistory(1007, 20260101, 20261231, cb)).Cast<IPOOrderReportEx>().Single().OrderId);
-            Assert.Equal(15, Collect(cb => IPOMatchReportEx.QueryHistory(1007, 20260101, 20261231, cb)).Cast<IPOMatchReportEx>().Single().MatchId);
-        }
-
-        [Fact]
-        public void Security_and_bank_accounts_commission_and_dictionary_are_saved()
-        {
-            DalretixStandIn.MessageHook = (type, bytes) =>
-            {
-                var b = new FlatBufferBuilder(256);
-                var id = RequestIdOf(bytes);
-                switch ((galretra.flat.MsgType)type)
-                {
-                    case galretra.flat.MsgType.QueryClientSecurityAccountRequest:
-                        var code = b.CreateString("A123456789");
-                        CsrSecurityAccountInfo.StartCsrSecurityAccountInfo(b);
-                        CsrSecurityAccountInfo.AddSecurityAccountId(b, 21);
-                        CsrSecurityAccountInfo.AddAccountId(b, 88002);
-                        CsrSecurityAccountInfo.AddSecurityAccount(b, code);
-                        var securityAccounts = galretra.flat.QueryClientSecurityAccountReport.CreateDataVector(b, new[] { CsrSecurityAccountInfo.EndCsrSecurityAccountInfo(b) });
-                        return new[] { Reply(galretra.flat.MsgType.QueryClientSecurityAccountReport, b, galretra.flat.QueryClientSecurityAccountReport.CreateQueryClientSecurityAccountReport(b, id, securityAccounts, true).Value) };
-                    case galretra.flat.MsgType.QueryClientBankAccountRequest:
-                        CsrBankAccount.StartCsrBankAccount(b);
-                        CsrBankAccount.AddBankAccountId(b, 22);
-                        CsrBankAccount.AddAccountId(b, 88002);
-                        var banks = QueryClientBankAccountReport.CreateDataVector(b, new[] { CsrBankAccount.EndCsrBankAccount(b) });
-                        return new[] { Reply(galretra.flat.MsgType.QueryClientBankAccountReport, b, QueryClientBankAccountReport.CreateQueryClientBankAccountReport(b, id, banks, true).Value) };
-                    case galretra.flat.MsgType.QueryClientAccountCommissionRequest:
-                        CsrCommission.StartCsrCommission(b);
-                        CsrCommission.AddCommissionId(b, 23);
-                        var rates = AccountCommission.CreateDataVector(b, new[] { CsrCommission.EndCsrCommission(b) });
-                        var commission = AccountCommission.CreateAccountCommission(b, 88002, rates);
-                        var commissions = QueryClientAccountCommissionReport.CreateAccountCommissionVector(b, new[] { commission });
-                        return new[] { Reply(galretra.flat.MsgType.QueryClientAccountCommissionReport, b, QueryClientAccountCommissionReport.CreateQueryClientAccountCommissionReport(b, id, commissions, true).Value) };
-                    default:
-                        var name = b.CreateString("上海A股");
-                        SysDictionary.StartSysDictionary(b);
-                        SysDictionary.AddDictId(b, 24);
-                        SysDictionary.AddDictName(b, name);
-                        var datas = SysDictionaryQueryResponse.CreateDatasVector(b, new[] { SysDictionary.EndSysDictionary(b) });
-                        return new[] { Reply(galretra.flat.MsgType.SysDictionaryQueryResponse, b, SysDictionaryQueryResponse.CreateSysDictionaryQueryResponse(b, id, datas, true, true).Value) };
-                }
-            };
-
-            Assert.Equal("A123456789", CsrSecurityAccountEx.QueryClientSecurityAccountRequest().Single().SecurityAccount);
-            Assert.NotNull(Context.DataContext.FirstOrDefault<CsrSecurityAccountEx>(x => x.AccountId == 88002));
-            Assert.Equal(88002, CsrBankAccountEx.QueryClientBankAccountRequest().Single().AccountId);
-            Assert.NotNull(Context.DataContext.FirstOrDefault<CsrBankAccountEx>(22));
-            Assert.Equal(23, AccountCommissionEx.QueryClientAccountCommissionRequest().Single().Data.Single().CommissionId);
-            Assert.Equal("上海A股", SysDictionaryEx.Query().Single().DictName);
-            Assert.NotNull(Context.DataContext.FirstOrDefault<SysDictionaryEx>(24));
-        }
-
-        [Fact]
-        public void IPO_lucky_history_answers_its_callback()
-        {
-            DalretixStandIn.MessageHook = (type, bytes) =>
-            {
-                var request = QueryHistoryIPOLuckyRequest.GetRootAsQueryHistoryIPOLuckyRequest(new ByteBuffer(bytes));
-                var b = new FlatBufferBuilder(256);
-                var symbol = b.CreateString("787001");
-                IPOLuckyReport.StartIPOLuckyReport(b);
-                IPOLuckyReport.AddSymbol(b, symbol);
-                IPOLuckyReport.AddAccount(b, request.Account);
-                var lucky = IPOLuckyReport.EndIPOLuckyReport(b);
-                var reports = IPOLuckyReportList.CreateReportsVector(b, new[] { lucky });
-                return new[] { Reply(galretra.flat.MsgType.IPOLuckyReportList, b, IPOLuckyReportList.CreateIPOLuckyReportList(b, request.RequestId, true, true, true, reports).Value) };
-            };
-            var items = Collect(cb => IPOLuckyReportEx.QueryHistory(1004, 20260101, 20261231, cb)).Cast<IPOLuckyReportEx>().ToList();
-            Assert.Equal("787001", items.Single().Symbol);
-        }
-
-        [Fact]
-        public void Fund_transfer_reads_the_cash_and_sends_a_two_market_transfer()
-        {
-            DalretixStandIn.MessageHook = (type, bytes) =>
-            {
-                var b = new FlatBufferBuilder(256);
-                if (type == (short)galretra.flat.MsgType.QueryAccountCashRequest)
-                {
-                    var request = galretra.flat.QueryAccountCashRequest.GetRootAsQueryAccountCashRequest(new ByteBuffer(bytes));
-                    return new[] { Reply(galretra.flat.MsgType.QueryAccountCashReport, b, galretra.flat.QueryAccountCashReport.CreateQueryAccountCashReport(b, request.RequestId, request.Account, 5000, 4000, 3000, request.TransferCashType, true).Value) };
-                }
-                var transfer = galretra.flat.TwoMarketTransferCashRequest.GetRootAsTwoMarketTransferCashRequest(new ByteBuffer(bytes));
-                return new[] { Reply(galretra.flat.MsgType.TwoMarketTransferCashReport, b, galretra.flat.TwoMarketTransferCashReport.CreateTwoMarketTransferCashReport(b, transfer.ClientOrderId, 9001, transfer.Account, galretra.flat.OrdStatus.FILLED, transfer.Currency, transfer.Side, transfer.Amount).Value) };
-            };
-
-            var cash = TransferCashReportEx.QueryAccountCashRequest(1005, TransferCashType.TWO_MARKET);
-            Assert.Equal(4000, cash.AvailableBalance);
-
-            TwoMarketTransferCashReportEx.TwoMarketTransferCashRequest(1005, TransferCashType.TWO_MARKET, galretra.flat.Currency.CNY, galretra.flat.TransferSide.Transfer, 1000);
-            Assert.True(TestEnv.WaitFor(() => Context.DataContext.FirstOrDefault<TwoMarketTransferCashReportEx>(9001)?.Amount == 1000));
-        }
-
-        [Fact]
-        public void Password_change_is_accepted_or_refused_with_the_servers_text()
-        {
-            DalretixStandIn.MessageHook = (type, bytes) =>
-            {
-                var request = ClientPasswordModifyRequest.GetRootAsClientPasswordModifyRequest(new ByteBuffer(bytes));
-                bool ok = request.OldPassword == "123456";
-                var b = new FlatBufferBuilder(128);
-                var text = b.CreateString(ok ? "" : "原密码错误");
-                return new[] { Reply(galretra.flat.MsgType.ClientPasswordModifyReport, b, ClientPasswordModifyReport.CreateClientPasswordModifyReport(b, request.RequestId, request.ClientId, ok, text).Value) };
-            };
+            Assert.True(CsrAccountEx.AccountPwdCheckRequest(1001, "111111", galretra.flat.AccountType.CommonAccount).IsSuccess);
+            Assert.False(CsrAccountEx.AccountPwdCheckRequest(1001, "222222", galretra.flat.AccountType.CommonAccount).IsSuccess);
 
             Assert.True(ClientPasswordModifyReportEx.Update("123456", "abc123!").IsSuccess);
-            var refused = ClientPasswordModifyReportEx.Update("wrong", "abc123!");
-            Assert.False(refused.IsSuccess);
-            Assert.Equal("原密码错误", refused.Text);
+            try
+            {
+                var refused = ClientPasswordModifyReportEx.Update("123456", "x");
+                Assert.False(refused.IsSuccess);
+                Assert.Equal("原密码错误", refused.Text);
+                Assert.Throws<Exception>(() => API.Login(7, "123456"));
+                API.Login(7, "abc123!");
+            }
+            finally
+            {
+                Assert.True(ClientPasswordModifyReportEx.Update("abc123!", "123456").IsSuccess);
+            }
         }
 
         [Fact]
@@ -340,14 +206,23 @@ namespace QualaRex.Tests
         }
 
         [Fact]
-        public void A_pushed_quotation_updates_the_subscribed_security()
+        public void A_subscribed_security_gets_its_price_and_each_fill_until_unsubscribed()
         {
             API.InitMarket();
-            var security = new Security(new TradingSecurity { symbol = "600000", name = "浦发银行", mdSymbol = "600000.SH", exchange = galretra.Exchange.EX_SH, tickSize = 0.01 });
+            Security.QueryTradingSecurityRequest();
+            Security security = null;
+            Assert.True(TestEnv.WaitFor(() => (security = Context.DataContext.FirstOrDefault<Security>(x => x.Symbol == "000001")) != null));
             QuotationCenter.Subscribe(new List<Security> { security });
-            QuotationCenter.Update(new Quotation { mdSymbol = "600000.SH", lastPrice = 10.52, preclose = 10.0 });
-            Assert.Equal(10.52, security.Quotation.LastPrice);
+            Assert.True(TestEnv.WaitFor(() => security.Quotation?.LastPrice == 11.8));
+            long volume = security.Quotation.TradedVolume;
+
+            PlaceOrder(1002, "000001", Market.SZ_A, Side.SELL, 11.8, 100);
+            Assert.True(TestEnv.WaitFor(() => security.Quotation.TradedVolume == volume + 100));
+
             QuotationCenter.Unsubscribe(new List<Security> { security });
+            PlaceOrder(1002, "000001", Market.SZ_A, Side.SELL, 11.8, 100);
+            API.QueryOrder(1002);
+            Assert.Equal(volume + 100, security.Quotation.TradedVolume);
         }
     }
 }
