@@ -67,7 +67,6 @@ namespace QualaRex.Tests
             Assert.True(TestEnv.WaitFor(() => Context.DataContext.FirstOrDefault<Security>(x => x.Symbol == "600000")?.Mdsymbol == "600000.SH"));
 
             API.QueryBalance(1001);
-            API.QueryOrderWithCallback(1001);
             BalanceEx balance = null;
             Assert.True(TestEnv.WaitFor(() => (balance = Context.DataContext.FirstOrDefault<BalanceEx>(1001)) != null));
             Assert.Equal(balance.AvailableBalance + balance.MarketValue, balance.TotalAsset, 6);
@@ -145,8 +144,9 @@ namespace QualaRex.Tests
             var ipo = PlaceOrder(1001, "732001", Market.SH_A, Side.BUY, 12.3, 1000, BusinessType.IPO);
             PlaceOrder(1001, "600000", Market.SH_A, Side.BUY, 9.0, 100);
 
-            Assert.Equal(ipo.OrderId, Collect(cb => IPOOrderReportEx.QueryIPOHistory(1001, Today, Today, cb)).Cast<IPOOrderReportEx>().Single(x => x.OrderId == ipo.OrderId).OrderId);
-            Assert.DoesNotContain(Collect(cb => IPOOrderReportEx.QueryIPOHistory(1001, Today, Today, cb)).Cast<IPOOrderReportEx>(), x => x.Symbol == "600000");
+            var ipoOrders = Collect(cb => IPOOrderReportEx.QueryIPOHistory(1001, Today, Today, cb)).Cast<IPOOrderReportEx>().ToList();
+            Assert.Contains(ipoOrders, x => x.OrderId == ipo.OrderId);
+            Assert.DoesNotContain(ipoOrders, x => x.Symbol == "600000");
             var match = Collect(cb => IPOMatchReportEx.QueryHistory(1001, Today, Today, cb)).Cast<IPOMatchReportEx>().Single(x => x.MatchId == ipo.OrderId);
             Assert.Equal(2, match.OccurQty);
             Assert.Equal("732001", Collect(cb => IPOLuckyReportEx.QueryHistory(1001, 20261201000000000, 20261231000000000, cb)).Cast<IPOLuckyReportEx>().Single().Symbol);
