@@ -1,11 +1,15 @@
 using QualaRex.Framework.Model;
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 
 namespace QualaRex.Framework
 {
     /// <summary>
-    /// 网络中心: the network items stored in the NetWork table, one checked item per type.
+    /// 网络中心: the network items stored in the NetWork table and the read-only presets of
+    /// Network.config beside the program, one checked item per type.
     /// </summary>
     public class NeworkCenter
     {
@@ -14,6 +18,23 @@ namespace QualaRex.Framework
         public NeworkCenter()
         {
             items = Context.DBContext.GetTable<NetworkItem>().Query();
+            // 系统预设网址; a preset already saved in the table (checked once) is not listed twice.
+            var presetPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Network.config");
+            if (File.Exists(presetPath))
+            {
+                foreach (var x in XElement.Load(presetPath).Elements("item").Where(e => !items.Any(y => y.Key == (string)e.Attribute("key"))))
+                {
+                    items.Add(new NetworkItem
+                    {
+                        Key = (string)x.Attribute("key"),
+                        Name = (string)x.Attribute("name"),
+                        NetworkType = Enum.Parse<NetworkType>((string)x.Attribute("networkType")),
+                        IP = (string)x.Attribute("ip"),
+                        Port = (string)x.Attribute("port"),
+                        IsReadOnly = true
+                    });
+                }
+            }
         }
 
         public IEnumerable<NetworkItem> Get()

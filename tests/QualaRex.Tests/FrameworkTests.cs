@@ -131,6 +131,14 @@ namespace QualaRex.Tests
         }
 
         [Fact]
+        public void NetCenter_lists_the_shipped_presets_read_only()
+        {
+            var presets = new NeworkCenter().Get().Where(x => x.IsReadOnly).ToList();
+            Assert.Equal("交易服务器", presets.Single(x => x.NetworkType == NetworkType.Trade && x.IP == "127.0.0.1").Name);
+            Assert.Single(presets, x => x.NetworkType == NetworkType.Quotation && x.IP == "127.0.0.1");
+        }
+
+        [Fact]
         public void AutoQueue_keeps_one_request_ids_items_in_order()
         {
             var seen = new ConcurrentQueue<int>();
