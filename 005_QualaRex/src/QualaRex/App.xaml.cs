@@ -51,11 +51,13 @@ namespace QualaRex
             CsrAccountEx.QueryClientAccountRequest();
             CsrSecurityAccountEx.QueryClientSecurityAccountRequest();
             Security.QueryTradingSecurityRequest();
+            NonTradingSecurityEx.Query();
             foreach (var account in Context.DataContext.Get<CsrAccountEx>())
             {
                 API.QueryBalance(account.AccountId);
                 API.QueryPosition(account.AccountId);
                 API.QueryOrderWithCallback(account.AccountId);
+                IPOQuotaReportEx.Query(account.AccountId);
             }
             QueryViewBase.AccountsProvider = () => TradeCenter.Instance.Get(x => true);
 
