@@ -57,9 +57,13 @@ namespace QualaRex.Trade.UI
                 Message = "请输入正确的用户名";
                 return;
             }
+            // A failure while the main window is prepared (a timeout, say) shows here like a refused
+            // login.
             try
             {
                 API.Login(clientId, Password ?? string.Empty);
+                FinalState.Save(FinalState.FinalStateType.ClientId, UserName);
+                ((App)Application.Current).ShowMainWindow();
             }
             catch (Exception ex)
             {
@@ -67,8 +71,6 @@ namespace QualaRex.Trade.UI
                 Message = ex.Message;
                 return;
             }
-            FinalState.Save(FinalState.FinalStateType.ClientId, UserName);
-            ((App)Application.Current).ShowMainWindow();
             window.Close();
         }
     }
