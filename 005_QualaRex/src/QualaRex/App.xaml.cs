@@ -74,6 +74,9 @@ namespace QualaRex
 
             var main = new MainWindow();
             main.PreClosed = () => { MenuCenter.Instance.SaveMenus(); API.Release(); };
+            // The lock, date-change and AutoCancel heartbeat threads are foreground threads: however the
+            // main window closes, the process ends, as its own close button ends it.
+            main.AfterClosed = () => Process.GetCurrentProcess().Kill();
             main.ReStart = () => { Process.Start(Environment.ProcessPath); Process.GetCurrentProcess().Kill(); };
             main.LockWindow = () => Lock(main);
             main.ResetPwd = () => SetPassword(main);
