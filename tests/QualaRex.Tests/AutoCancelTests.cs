@@ -5,6 +5,7 @@ using QualaRex.Trade.Interaction;
 using QualaRex.Trade.Interaction.Models;
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -61,6 +62,23 @@ namespace QualaRex.Tests
             Assert.Equal(OrdStatus.CANCELED, buy.OrderStatus);
             Assert.Equal(OrdStatus.NEW, sell.OrderStatus);
             Assert.Contains(Context.ClientID, received.Where(x => x.MsgType == MsgType.Heart).Select(x => x.Body.ToJsonToT<Heart>().ClientID));
+
+            // An order the client holds as open and the server does not know: the stand-in refuses its cancel.
+            Context.DataContext.Add(new[] { new OrderReportEx { OrderId = 9000001, Account = 2002, Symbol = "600000", Market = Market.SH_A, Side = Side.BUY, OrderStatus = OrdStatus.NEW, LeavesQty = 100, CanCancel = true } });
+            Send(peer, port, new CancelOrder { Guid = "g2", ClientId = Context.ClientID, Account = 2002, MdSymbol = "600000.SH" });
+            CancelDetail rejected = null;
+            var watch = Stopwatch.StartNew();
+            while (rejected == null && watch.ElapsedMilliseconds < 7000)
+            {
+                IPEndPoint from = null;
+                var message = peer.Receive(ref from).ToJsonToT<Package>().Data.ToJsonToT<Message>();
+                if (message.MsgType == MsgType.CancelDetail && message.Body.ToJsonToT<CancelDetail>().OrderGuid == "g2")
+                {
+                    rejected = message.Body.ToJsonToT<CancelDetail>();
+                }
+            }
+            Assert.True(rejected?.IsCancelReject);
+            Assert.Equal(9000001, rejected.OrderID);
         }
 
         private static OrderReportEx Place(long account, Side side)

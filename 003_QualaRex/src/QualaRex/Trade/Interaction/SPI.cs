@@ -119,8 +119,8 @@ namespace QualaRex.Trade.Interaction
         /// <param name="cancelReject"></param>
         public override void OnCancelReject(OrderCancelReject cancelReject)
         {
-            // A reject for an order that is not in DataContext is only logged. Nothing else
-            // changes.
+            // A reject for an order that is not in DataContext changes no order; it is still
+            // published and logged.
             OrderReportEx orderEx = Context.DataContext.FirstOrDefault<OrderReportEx>(cancelReject.origOrderId);
             if (orderEx != null)
             {
@@ -131,6 +131,21 @@ namespace QualaRex.Trade.Interaction
                 // information depends on them.
                 orderEx.SetOtherInfo();
             }
+            // Subscribers (AutoCancel) get a copy: the callback's own object is freed when it returns.
+            Context.DataContext.Publish(ActionType.Add, new[] { new OrderCancelReject
+            {
+                account = cancelReject.account,
+                clientOrderId = cancelReject.clientOrderId,
+                origClientOrderId = cancelReject.origClientOrderId,
+                origOrderId = cancelReject.origOrderId,
+                clientBasketId = cancelReject.clientBasketId,
+                basketId = cancelReject.basketId,
+                execId = cancelReject.execId,
+                rejectNo = cancelReject.rejectNo,
+                rejectText = cancelReject.rejectText,
+                orderStatus = cancelReject.orderStatus,
+                transactTime = cancelReject.transactTime
+            } });
 
             APILog.Log(cancelReject);
         }
