@@ -45,7 +45,10 @@ namespace QualaRex.Tests
             Send(peer, port, new CancelOrder { Guid = "g1", ClientId = Context.ClientID, Account = 2001, MdSymbol = "600000.SH" });
 
             var received = new List<Message>();
-            while (!(received.Any(x => x.MsgType == MsgType.Heart) && received.Any(x => x.MsgType == MsgType.CancelDetail)))
+            var watch = Stopwatch.StartNew();
+            // The CancelDetail can overtake the CancelResponse: wait for both.
+            while (!(received.Any(x => x.MsgType == MsgType.Heart) && received.Any(x => x.MsgType == MsgType.CancelDetail)
+                && received.Any(x => x.MsgType == MsgType.CancelResponse)) && watch.ElapsedMilliseconds < 7000)
             {
                 IPEndPoint from = null;
                 var package = peer.Receive(ref from).ToJsonToT<Package>();
@@ -67,7 +70,7 @@ namespace QualaRex.Tests
             Context.DataContext.Add(new[] { new OrderReportEx { OrderId = 9000001, Account = 2002, Symbol = "600000", Market = Market.SH_A, Side = Side.BUY, OrderStatus = OrdStatus.NEW, LeavesQty = 100, CanCancel = true } });
             Send(peer, port, new CancelOrder { Guid = "g2", ClientId = Context.ClientID, Account = 2002, MdSymbol = "600000.SH" });
             CancelDetail rejected = null;
-            var watch = Stopwatch.StartNew();
+            watch.Restart();
             while (rejected == null && watch.ElapsedMilliseconds < 7000)
             {
                 IPEndPoint from = null;

@@ -360,8 +360,10 @@ namespace QualaRex.Plugin.AutoCancel
                     cancelOrderRequest.origClientOrderId = order.ClientOrderId;
                     //记录撤销的订单编号及对应的，撤销请求的GUID
                     cancelOrderMap.TryAdd(order.OrderId, cancelOrder.Guid);
+                    // Read before sending: the cancel's report can land first and set LeavesQty to 0.
+                    var leavesQty = order.LeavesQty;
                     API.SendAPIMessage(cancelOrderRequest);
-                    qty += order.LeavesQty;
+                    qty += leavesQty;
                 }
                 catch (Exception e)
                 {
