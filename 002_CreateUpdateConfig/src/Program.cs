@@ -72,9 +72,9 @@ namespace CreateUpdateConfig
                     string _md5 = GetMD5HashFromFile(file);
                     Console.WriteLine(string.Format("{0}___________{1}", fileInfo.Name, _md5));
                     FileNode node = new FileNode();
-                    // Path is made relative by removing the current directory plus a backslash,
+                    // Path is made relative by removing the current directory plus the separator (\ on Windows),
                     // then each backslash is doubled, so "bin\a.dll" is stored as "bin\\a.dll".
-                    node.name = fileInfo.FullName.Replace(Environment.CurrentDirectory + "\\", "").Replace("\\", "\\\\");
+                    node.name = fileInfo.FullName.Replace(Environment.CurrentDirectory + Path.DirectorySeparatorChar, "").Replace("\\", "\\\\");
                     node.md5 = _md5;
                     ap.files.Add(node);
                     // The updater's checksum also goes into the aversion attribute, so a client

@@ -36,10 +36,11 @@ namespace QualaRex.Tests
             string Md5(string text) => BitConverter.ToString(MD5.HashData(System.Text.Encoding.UTF8.GetBytes(text))).Replace("-", "");
             Assert.Equal(Md5("updater"), xml.Attribute("aversion").Value, ignoreCase: true);
             Assert.Matches("^[0-9]{14}$", xml.Attribute("fversion").Value);
-            var files = xml.Descendants("file").ToDictionary(x => Path.GetFileName(x.Attribute("name").Value.Replace('\\', '/')), x => x.Attribute("md5").Value);
-            Assert.Equal(Md5("b"), files["b.dll"], ignoreCase: true);
+            var files = xml.Descendants("file").ToDictionary(x => x.Attribute("name").Value, x => x.Attribute("md5").Value);
+            var bName = Path.Combine("bin", "b.dll").Replace("\\", "\\\\");
+            Assert.Equal(new[] { "AutoUpdate.exe", "a.txt", bName }, files.Keys.OrderBy(x => x, StringComparer.Ordinal));
+            Assert.Equal(Md5("b"), files[bName], ignoreCase: true);
             Assert.Equal(Md5("a"), files["a.txt"], ignoreCase: true);
-            Assert.False(files.ContainsKey("c.xml"));
         }
     }
 }
