@@ -438,9 +438,6 @@ namespace QualaRex.Trade.Interaction
         }
 
         /// <summary>
-        /// Always uses the Query path. The callback entry is never removed here.
-        /// </summary>
-        /// <summary>
         /// 行情通道发送
         /// </summary>
         public static void MarketSend(flat.MsgType msgType, byte[] buffer)
@@ -459,6 +456,9 @@ namespace QualaRex.Trade.Interaction
             }
         }
 
+        /// <summary>
+        /// Always uses the Query path. The callback entry is never removed here.
+        /// </summary>
         public static void RequestWithCallback(flat.MsgType msgType, byte[] buffer, long requestId, Action<IEnumerable> callback)
         {
             var res = new ResponseReset { Callback = callback };
