@@ -134,9 +134,6 @@ namespace QualaRex.Trade.Order.ManageView
             if (Account == null)
                 return;
             var report = TransferCashReportEx.QueryAccountCashRequest(Account.AccountId, FundTransferType);
-            // No reply within the request's timeout gives null: nothing to show.
-            if (report == null)
-                return;
             // The report is always shown as a single row, even when the query failed, and its text
             // is then shown in a message box.
             this.AccountCashReportSource = new ObservableCollection<AccountCashReportEx>(new[] { report });
