@@ -70,7 +70,7 @@ namespace QualaRex.Trade.Order
         }
 
         /// <summary>
-        /// Only equity and cross orders of the chosen account pass.
+        /// Only Auction orders of the chosen account pass.
         /// </summary>
         public Func<OrderReportEx, bool> OrderFilter
         {
@@ -88,7 +88,7 @@ namespace QualaRex.Trade.Order
         }
 
         /// <summary>
-        /// Matches the order filter: only equity and cross fills of the chosen account pass.
+        /// Matches the order filter: only Auction fills of the chosen account pass.
         /// </summary>
         public Func<TradeReportEx, bool> TradeFilter
         {

@@ -28,7 +28,7 @@ namespace QualaRex.Trade.Order.Models
             Account = Accounts?.FirstOrDefault();
 
             OrderType = galretra.OrdType.LIMIT;
-            // Only REV_REPURCH and COV_REPURCH are offered, and OrderFilter applies the same rule
+            // Only PutBack and Convert are offered, and OrderFilter applies the same rule
             // so the order list shows only these types.
             BusinessTypes = Utils.Enums<galretra.BusinessType>(this).Where(x => CheckBusinessType(x)).ToList<galretra.BusinessType>();
             // If no enum value passes the filter, this falls back to the enum default.
@@ -60,7 +60,7 @@ namespace QualaRex.Trade.Order.Models
             {
                 if (x == null)
                     return false;
-                // Only Income positions are shown; a null entry is dropped rather than throwing.
+                // Only BondPositionType positions are shown; a null entry is dropped, not thrown on.
                 return x.PositionType == galretra.SecurityPositionType.BondPositionType;
             };
         }

@@ -24,7 +24,7 @@ namespace QualaRex.Trade.Order.Models
         {
             OrderCommand = new DelegateCommand<object>(OnOrder);
 
-            // Only subscription-type securities (the IPO swap kinds and rights) are listed, and
+            // Only subscription-type securities (SH_IN, SZ_IN and the SZ_R rights) are listed, and
             // bond-category ones are left out.
             securitys = Context.DataContext.Get<NonTradingSecurityEx>().Where(x => CheckNonTradingType(x.NonTradingType) && x.SecurityCategory != galretra.SecurityCategory.BOND).ToList();
 
@@ -214,7 +214,7 @@ namespace QualaRex.Trade.Order.Models
                 return;
             };
 
-            // Subscriptions go out as Swap business using the side the user picked.
+            // Subscriptions go out as IPO business using the side the user picked.
             var singleOrder = new galretra.NewSingleOrder
             {
                 symbol = Symbol,

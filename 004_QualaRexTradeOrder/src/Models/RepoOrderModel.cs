@@ -45,7 +45,7 @@ namespace QualaRex.Trade.Order.Models
             };
             // Every position is accepted, so the position view is not narrowed.
             FunFilter = (x) => true;
-            // The order list shows only BondRepo orders, and null entries are dropped.
+            // The order list shows only Repo orders, and null entries are dropped.
             OrderFilter = (x) =>
             {
                 if (x == null)
@@ -57,7 +57,7 @@ namespace QualaRex.Trade.Order.Models
                 return true;
             };
 
-            // The trade list uses the same rule, showing only BondRepo trades.
+            // The trade list uses the same rule, showing only Repo trades.
             TradeFilter = (x) =>
             {
                 if (x == null)
@@ -89,7 +89,7 @@ namespace QualaRex.Trade.Order.Models
             {
                 if (this.markets == null)
                 {
-                    // Every market except UnknownMarket can be chosen here.
+                    // Every market except Unknown_Market can be chosen here.
                     this.markets = Utils.Enums<galretra.Market>(this).Where(x => x != galretra.Market.Unknown_Market).ToList();
                 }
 
@@ -140,8 +140,8 @@ namespace QualaRex.Trade.Order.Models
             else
             {
                 // The balance is divided by 100 and then rounded down to a multiple of 1000 on the
-                // Sh exchange or 10 elsewhere. For example, an available 250,000 gives 2500, which
-                // becomes 2000 on Sh or 2500 on other exchanges.
+                // EX_SH exchange or 10 elsewhere. For example, an available 250,000 gives 2500, which
+                // becomes 2000 on EX_SH or 2500 on other exchanges.
                 var multiple = Security.Exchange == galretra.Exchange.EX_SH ? 1000 : 10;
                 EstimateCount = Math.Floor(Account.Balance.AvailableBalance / 100 / multiple) * multiple;
             }
@@ -169,7 +169,7 @@ namespace QualaRex.Trade.Order.Models
                 if (!ShowConfirm())
                     return;
 
-                // Every repo order goes out as a Sell with BondRepo business, whatever Side is set
+                // Every repo order goes out as a Sell with Repo business, whatever Side is set
                 // on the screen.
                 var singleOrder = new galretra.NewSingleOrder
                 {
@@ -200,7 +200,7 @@ namespace QualaRex.Trade.Order.Models
 
         private void Clear()
         {
-            // This resets the form to Buy on the Sh market with empty symbol, quantity and price.
+            // This resets the form to Buy on the SH_A market with empty symbol, quantity and price.
             Security = null;
             Side = galretra.Side.BUY;
             Market = galretra.Market.SH_A;

@@ -491,7 +491,7 @@ namespace QualaRex.WPF.Controls
                     }
                 }
                 // All returns true for an empty list, so with no connections registered the
-                // overall state is Ready.
+                // overall state is ConnectedSocketState.
                 if (SocketStatusSource.All(x => x.SocketState == SocketState.ConnectedSocketState))
                 {
                     AllSocketState = SocketState.ConnectedSocketState;
