@@ -6,32 +6,32 @@ using System.Linq;
 
 namespace QualaRex.Trade.Order.QueryView
 {
-    /// <summary>
-    /// 未完成订单查询: UnfinishedOrderReportEx.QueryHistory over the account and dates chosen.
-    /// </summary>
-    public class QueryUnfinishedOrderViewModel : QueryViewBase<UnfinishedOrderReportEx>
-    {
-        protected override void OnQuery(object o)
-        {
-            // When Checked fails, no query is sent.
-            if (!base.Checked())
-            {
-                return;
-            }
-            base.OnQuery(o);
-            UnfinishedOrderReportEx.QueryHistory(this.Account.AccountId, this.BeginDate.Value.ToyyyyMMdd000000000(), this.EndDate.Value.ToyyyyMMdd000000000(), delegate (IEnumerable arg2)
-            {
-                // Runs before the null check, so the query ends even when no results come back.
-                this.queryDelay.Delay(1);
-                if (arg2 == null)
-                {
-                    return;
-                }
-                WPFHelper.Invoke(delegate
-                {
-                    this.ItemsSource = arg2.ToList<UnfinishedOrderReportEx>().OrderByDescending(x => x.OrderDate).ToObservableCollection<UnfinishedOrderReportEx>();
-                });
-            });
-        }
-    }
+	/// <summary>
+	/// 未完成订单查询: UnfinishedOrderReportEx.QueryHistory over the account and dates chosen.
+	/// </summary>
+	public class QueryUnfinishedOrderViewModel : QueryViewBase<UnfinishedOrderReportEx>
+	{
+		protected override void OnQuery(object o)
+		{
+			// When Checked fails, no query is sent.
+			if (!base.Checked())
+			{
+				return;
+			}
+			base.OnQuery(o);
+			UnfinishedOrderReportEx.QueryHistory(this.Account.AccountId, this.BeginDate.Value.ToyyyyMMdd000000000(), this.EndDate.Value.ToyyyyMMdd000000000(), delegate (IEnumerable arg2)
+			{
+				// Runs before the null check, so the query ends even when no results come back.
+				this.queryDelay.Delay(1);
+				if (arg2 == null)
+				{
+					return;
+				}
+				WPFHelper.Invoke(delegate
+				{
+					this.ItemsSource = arg2.ToList<UnfinishedOrderReportEx>().OrderByDescending(x => x.OrderDate).ToObservableCollection<UnfinishedOrderReportEx>();
+				});
+			});
+		}
+	}
 }
