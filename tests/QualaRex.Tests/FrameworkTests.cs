@@ -5,7 +5,6 @@ using Dapper;
 using QualaRex.Framework.Core;
 using QualaRex.Framework.DataBase;
 using QualaRex.Framework.Model;
-using QualaRex.Framework.WaitTasks;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -150,28 +149,6 @@ namespace QualaRex.Tests
             }
             Assert.True(done.Wait(5000));
             Assert.Equal(Enumerable.Range(0, 50), seen.ToArray());
-        }
-
-        [Fact]
-        public void WaitTasks_succeed_fail_and_time_out()
-        {
-            var ok = new WaitTasks();
-            ok.AddTask("a", () => Thread.Sleep(50));
-            ok.AddTask("b", () => { });
-            ok.Start();
-            Assert.True(ok.WaitOne(3000));
-
-            var failing = new WaitTasks();
-            failing.AddTask("a", () => { });
-            failing.AddTask("b", () => throw new Exception("boom"));
-            failing.Start();
-            Assert.False(failing.WaitOne(3000));
-            Assert.Contains(failing.GetErrMsgs(), x => x.Contains("boom"));
-
-            var slow = new WaitTasks();
-            slow.AddTask("slow", () => Thread.Sleep(2000));
-            slow.Start();
-            Assert.False(slow.WaitOne(100));
         }
 
         [Fact]

@@ -266,9 +266,6 @@ namespace QualaRex.Tests
 
             Assert.Equal("A123456789", CsrSecurityAccountEx.QueryClientSecurityAccountRequest().Single().SecurityAccount);
             Assert.NotNull(Context.DataContext.FirstOrDefault<CsrSecurityAccountEx>(x => x.AccountId == 88002));
-            Assert.Equal(88002, CsrBankAccountEx.QueryClientBankAccountRequest().Single().AccountId);
-            Assert.NotNull(Context.DataContext.FirstOrDefault<CsrBankAccountEx>(22));
-            Assert.Equal(23, AccountCommissionEx.QueryClientAccountCommissionRequest().Single().Data.Single().CommissionId);
             Assert.Equal("上海A股", SysDictionaryEx.Query().Single().DictName);
             Assert.NotNull(Context.DataContext.FirstOrDefault<SysDictionaryEx>(24));
         }

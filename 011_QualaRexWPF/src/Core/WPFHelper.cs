@@ -56,32 +56,6 @@ namespace QualaRex.WPF.Core
             return null;
         }
 
-        /// <summary>
-        /// 查找子元素: the first descendant of type T, depth first. Null if none.
-        /// </summary>
-        public static T GetVisualChild<T>(DependencyObject parent) where T : Visual
-        {
-            if (parent == null)
-            {
-                return null;
-            }
-            int count = VisualTreeHelper.GetChildrenCount(parent);
-            for (int i = 0; i < count; i++)
-            {
-                DependencyObject child = VisualTreeHelper.GetChild(parent, i);
-                if (child is T found)
-                {
-                    return found;
-                }
-                T descendant = GetVisualChild<T>(child);
-                if (descendant != null)
-                {
-                    return descendant;
-                }
-            }
-            return null;
-        }
-
         private static DependencyObject GetParent(DependencyObject child)
         {
             if (child == null)

@@ -33,24 +33,6 @@ namespace QualaRex.Trade.Interaction.Models
         public long Key => AccountId;
 
         /// <summary>
-        /// 查询账户佣金. accountId 0 (not sent) asks for all the client's accounts. The result is
-        /// stored in DataContext and returned; waits up to 15000 ms.
-        /// </summary>
-        public static List<AccountCommissionEx> QueryClientAccountCommissionRequest(long accountId = 0)
-        {
-            long requestID = API.GetRequestID();
-            Google.FlatBuffers.FlatBufferBuilder _builder = new Google.FlatBuffers.FlatBufferBuilder(1);
-            galretra.flat.QueryClientAccountCommissionRequest.StartQueryClientAccountCommissionRequest(_builder);
-            galretra.flat.QueryClientAccountCommissionRequest.AddRequestId(_builder, requestID);
-            galretra.flat.QueryClientAccountCommissionRequest.AddAccountId(_builder, accountId);
-            var queryRequest = galretra.flat.QueryClientAccountCommissionRequest.EndQueryClientAccountCommissionRequest(_builder);
-            _builder.Finish(queryRequest.Value);
-            var buffer = _builder.SizedByteArray();
-
-            return API.Send<AccountCommissionEx>(MsgType.QueryClientAccountCommissionRequest, buffer, requestID, 15000);
-        }
-
-        /// <summary>
         /// 查询账户佣金应答. One message, so the last one; one entry per account, saved in DataContext.
         /// </summary>
         public static void QueryClientAccountCommissionReport(ResolveQueryMsg resolveMsg)

@@ -37,24 +37,6 @@ namespace QualaRex.Trade.Interaction.Models
         public long Key => BankAccountId;
 
         /// <summary>
-        /// 查询银行账户. accountId 0 (not sent) asks for the bank accounts of all the client's
-        /// accounts. The result is stored in DataContext and returned; waits up to 15000 ms.
-        /// </summary>
-        public static List<CsrBankAccountEx> QueryClientBankAccountRequest(long accountId = 0)
-        {
-            long requestID = API.GetRequestID();
-            Google.FlatBuffers.FlatBufferBuilder _builder = new Google.FlatBuffers.FlatBufferBuilder(1);
-            galretra.flat.QueryClientBankAccountRequest.StartQueryClientBankAccountRequest(_builder);
-            galretra.flat.QueryClientBankAccountRequest.AddRequestId(_builder, requestID);
-            galretra.flat.QueryClientBankAccountRequest.AddAccountId(_builder, accountId);
-            var queryRequest = galretra.flat.QueryClientBankAccountRequest.EndQueryClientBankAccountRequest(_builder);
-            _builder.Finish(queryRequest.Value);
-            var buffer = _builder.SizedByteArray();
-
-            return API.Send<CsrBankAccountEx>(MsgType.QueryClientBankAccountRequest, buffer, requestID, 15000);
-        }
-
-        /// <summary>
         /// 查询银行账户应答. One message, so the last one; the bank accounts are saved in DataContext.
         /// </summary>
         public static void QueryClientBankAccountReport(ResolveQueryMsg resolveMsg)

@@ -102,36 +102,5 @@ namespace QualaRex.Trade.Interaction.Models
             SecuritySecCategory = item.SecuritySecCategory;
             CommissionSetType = item.CommissionSetType;
         }
-
-        public void Set(CsrCommissionEx item)
-        {
-            CommissionId = item.CommissionId;
-            CommissionName = item.CommissionName;
-            AccountType = item.AccountType;
-            TemplateId = item.TemplateId;
-            Market = item.Market;
-            IsCategory = item.IsCategory;
-            Symbol = item.Symbol;
-            SecurityCategory = item.SecurityCategory;
-            BusinessType = item.BusinessType;
-            OrderSide = item.OrderSide;
-            Fare = item.Fare;
-            FloorFare = item.FloorFare;
-            TopFare = item.TopFare;
-            StampTax = item.StampTax;
-            StampAddedTax = item.StampAddedTax;
-            TransferFee = item.TransferFee;
-            FloorTransferFee = item.FloorTransferFee;
-            TopTransferFee = item.TopTransferFee;
-            ClearingFee = item.ClearingFee;
-            FloorClearingFee = item.FloorClearingFee;
-            TopClearingFee = item.TopClearingFee;
-            TransactionFee = item.TransactionFee;
-            FloorTransactionFee = item.FloorTransactionFee;
-            TopTransactionFee = item.TopTransactionFee;
-            OtherFee = item.OtherFee;
-            SecuritySecCategory = item.SecuritySecCategory;
-            CommissionSetType = item.CommissionSetType;
-        }
     }
 }
