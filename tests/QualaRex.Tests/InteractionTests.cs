@@ -65,6 +65,8 @@ namespace QualaRex.Tests
             Assert.Equal("A000000001", CsrSecurityAccountEx.QueryClientSecurityAccountRequest().Single(x => x.AccountId == 1001).SecurityAccount);
             Security.QueryTradingSecurityRequest();
             Assert.True(TestEnv.WaitFor(() => Context.DataContext.FirstOrDefault<Security>(x => x.Symbol == "600000")?.Mdsymbol == "600000.SH"));
+            NonTradingSecurityEx.Query();
+            Assert.True(TestEnv.WaitFor(() => Context.DataContext.Any<NonTradingSecurityEx>(x => x.Symbol == "732001" && x.NonTradingType == NonTradingType.SH_IN_NonTradingType)));
 
             API.QueryBalance(1001);
             BalanceEx balance = null;
@@ -106,8 +108,7 @@ namespace QualaRex.Tests
             Assert.True(order.CanCancel);
 
             API.SendAPIMessage(new OrderCancelRequest { account = 1001, clientOrderId = API.GetRequestID(), origOrderId = order.OrderId, origClientOrderId = order.ClientOrderId });
-            Assert.True(TestEnv.WaitFor(() => order.OrderStatus == OrdStatus.CANCELED));
-            Assert.False(order.CanCancel);
+            Assert.True(TestEnv.WaitFor(() => order.OrderStatus == OrdStatus.CANCELED && !order.CanCancel));
 
             API.SendAPIMessage(new OrderCancelRequest { account = 1001, clientOrderId = API.GetRequestID(), origOrderId = order.OrderId, origClientOrderId = order.ClientOrderId });
             Assert.True(TestEnv.WaitFor(() => order.RejectNo != 0));

@@ -1,6 +1,5 @@
 using galretra;
 using QualaRex.Framework;
-using QualaRex.Framework.Model;
 using QualaRex.Trade.Interaction;
 using System;
 using System.Diagnostics;
@@ -39,7 +38,8 @@ namespace QualaRex.Tests
         private static bool loggedIn;
 
         /// <summary>
-        /// The client's start against the stand-in server: a checked trade server, API.Init and a login.
+        /// The client's start against the stand-in server, as on a fresh install: the preset trade server of
+        /// Network.config, API.Init and a login.
         /// </summary>
         public static void Login()
         {
@@ -50,7 +50,6 @@ namespace QualaRex.Tests
                 {
                     return;
                 }
-                new NetworkItem { NetworkType = NetworkType.Trade, IP = "127.0.0.1", Port = "7001", IsChecked = true };
                 API.Init();
                 API.Login(7, "123456");
                 loggedIn = true;
