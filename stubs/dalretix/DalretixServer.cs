@@ -19,15 +19,9 @@ internal partial class dalretix_csharpPINVOKE {
 
   /// <summary>A session, one an api: the registered Spis, the trader api inside an ADMINApi, the subscribed topics.</summary>
   internal sealed class Server {
-    public static readonly List<Server> All = new List<Server>();
     public P Spi, MSpi, Trader;
     public readonly HashSet<string> Topics = new HashSet<string>();
     public short LoginSeq;
-
-    public Server() {
-      lock (Gate)
-        All.Add(this);
-    }
   }
 
   // Spi slots, as ADMINSpi/GALRETRASpi number their delegates (0-35), and MARKETSpi (0-4).
@@ -326,8 +320,8 @@ internal partial class dalretix_csharpPINVOKE {
 
   /// <summary>
   /// The order joins the book as NEW, or FILLED when it reaches its security's price; OnOrderEvent reports
-  /// it. A fill also reports its trade, the position and the balance, and quotes the security to its
-  /// subscribers.
+  /// it. A fill also reports its trade, the position and the balance, and quotes the security when the
+  /// session subscribed it.
   /// </summary>
   public static int GALRETRAApi_PlaceOrder(H h, H a) => Call(h, a, (s, q) => {
     P order = Clone(q);
@@ -347,8 +341,8 @@ internal partial class dalretix_csharpPINVOKE {
       foreach (P balance in Balances(account))
         Post(s.Spi, OnBalanceReport, balance);
       Sec sec = FindSec(Get<string>(order, "symbol"), Get<int>(order, "market"));
-      foreach (Server other in Server.All.Where(x => x.MSpi != P.Zero && x.Topics.Contains(MdSymbol(sec))))
-        Post(other.MSpi, OnQuotation, Quote(sec));
+      if (s.MSpi != P.Zero && s.Topics.Contains(MdSymbol(sec)))
+        Post(s.MSpi, OnQuotation, Quote(sec));
     }
   });
 
