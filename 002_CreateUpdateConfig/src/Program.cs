@@ -92,7 +92,7 @@ namespace CreateUpdateConfig
         {
             try
             {
-                using (FileStream file = new FileStream(fileName, System.IO.FileMode.Open))
+                using (FileStream file = new FileStream(fileName, System.IO.FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     MD5 md5 = new MD5CryptoServiceProvider();
                     byte[] retVal = md5.ComputeHash(file);
