@@ -40,6 +40,11 @@ namespace QualaRex.Trade.Interaction.Helper
         HashSet<long> strategyExecIds = new HashSet<long>();
 
         /// <summary>
+        /// 深圳执行是否已登记
+        /// </summary>
+        bool szRegistered;
+
+        /// <summary>
         /// 设置策略执行状态  
         /// </summary>
         /// <param name="body"></param>
@@ -86,7 +91,7 @@ namespace QualaRex.Trade.Interaction.Helper
 
             StrategyExecEx model = new StrategyExecEx();
 
-            if (SZExecEx != null)
+            if (SZExecEx != null && szRegistered)
             {
                 model.Set(SZExecEx);
                 model.SZ_StrategyExecId = SZExecEx.StrategyExecId; 
@@ -125,6 +130,7 @@ namespace QualaRex.Trade.Interaction.Helper
             if (item.MyExchange == ExchangeEnum.SZ)
             {
                 SZExecEx.Set(item);
+                szRegistered = true;
                 strategyExecIds.Add(item.StrategyExecId);
 
             }
