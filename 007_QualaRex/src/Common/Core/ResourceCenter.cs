@@ -97,6 +97,8 @@ namespace QualaRex.Common.Core
                 Theme = ThemeType.WHITE;
             else
                 Theme = ThemeType.BLACK;
+            if (currentResourceDictionary == null)
+                SetTheme(Theme);
         }
 
         public void SetTheme(ThemeType themeType)
