@@ -36,6 +36,7 @@ namespace QualaRex.Framework.AutoQueue
 					}
 				}
 			});
+			thread.IsBackground = true;
 			thread.Start();
 		}
 
