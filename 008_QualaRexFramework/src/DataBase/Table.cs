@@ -408,8 +408,8 @@ namespace QualaRex.Framework.DataBase
 
         private void GetTableInfo()
         { 
-            // Cast throws if the first attribute found is not a TableAttribute.
-            var arr = typeof(T).GetCustomAttributes(false).Cast<System.ComponentModel.DataAnnotations.Schema.TableAttribute>();
+            // Only TableAttribute entries are taken; any other attributes are skipped.
+            var arr = typeof(T).GetCustomAttributes(false).OfType<System.ComponentModel.DataAnnotations.Schema.TableAttribute>();
             if (arr.Count() == 0)
             {
                 throw new NotSupportedException("Not Find Table Attribute");
