@@ -127,6 +127,10 @@ namespace QualaRex.Framework
                 for (int i = 0; i < datas.Count(); i++)
                 {
                     var item = datas.ElementAt(i);//data[i]
+                    if (item == null)
+                    {
+                        continue;
+                    }
                     if (d.ContainsKey(item.Key))
                     {
                         object value;
@@ -211,7 +215,7 @@ namespace QualaRex.Framework
 
             foreach (var item in actionlist)
             {
-                item.DynamicInvoke(new object[] { keyDatas });
+                item.DynamicInvoke(new object[] { null, keyDatas });
             }
         }
 

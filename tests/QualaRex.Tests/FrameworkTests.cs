@@ -67,7 +67,7 @@ namespace QualaRex.Tests
             Assert.True(got.TryTake(out var updated, 3000));
             Assert.Equal(ActionType.Update, updated.Item1);
 
-            Context.DataContext.Add(new[] { first }, ActionType.Remove);
+            Assert.Null(Context.DataContext.Add(new[] { first, null }, ActionType.Remove)[1]);
             Assert.False(Context.DataContext.Any<KeyItem>(x => x.Id == 1));
             Context.DataContext.UnSubscribe(handler);
         }
