@@ -475,7 +475,7 @@ namespace QualaRex.Framework
         {
             // Deep copy by JSON round trip; only members the serializer writes survive, and
             // omitted nulls come back as defaults.
-            return JsonConvert.DeserializeObject<T>(ToJson(obj, jsonSerializerSettings));
+            return JsonConvert.DeserializeObject<T>(ToJson(obj, jsonSerializerSettings), jsonSerializerSettings);
         }
         #endregion
 

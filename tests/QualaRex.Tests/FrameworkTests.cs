@@ -73,6 +73,13 @@ namespace QualaRex.Tests
         }
 
         [Fact]
+        public void Copy_keeps_a_DateTime_member()
+        {
+            var at = new DateTime(2026, 12, 13, 11, 20, 12);
+            Assert.Equal(at, new Tuple<DateTime>(at).Copy<Tuple<DateTime>>().Item1);
+        }
+
+        [Fact]
         public void Table_creates_upserts_queries_deletes_and_adds_a_column()
         {
             var table = Context.DBContext.GetTable<StoreRow>();
