@@ -60,13 +60,10 @@ namespace QualaRex.Framework.WaitTasks
                 return true;
             }
 
-            // The event is only reset while some item is still running; otherwise the wait returns
-            // at once.
-            if (waitTaskItems.Values.Any(x => x.State == WaitTaskState.Running))
-            {
-                waitEvent.Reset();
-            }
-            else
+            // The event is reset first and set again when no item is still running; otherwise the
+            // wait returns at once.
+            waitEvent.Reset();
+            if (!waitTaskItems.Values.Any(x => x.State == WaitTaskState.Running))
             {
                 waitEvent.Set();
             }
