@@ -273,6 +273,7 @@ namespace QualaRex.Plugin.AutoCancel
                 }
             });
             var thread = new Thread(threadStart);
+            thread.IsBackground = true;
             thread.Start();
         }
 
@@ -289,8 +290,14 @@ namespace QualaRex.Plugin.AutoCancel
                 {
                     packageMap.TryAdd(package.Sequence, new List<Package>());
                 }
-                packageMap[package.Sequence].Add(package);
-                if (packageMap[package.Sequence].Count == package.Total)
+                var packages = packageMap[package.Sequence];
+                bool isComplete;
+                lock (packages)
+                {
+                    packages.Add(package);
+                    isComplete = packages.Count == package.Total;
+                }
+                if (isComplete)
                 {
                     //收集完一组消息
                     //合并数据包，重新发出事件
