@@ -197,7 +197,7 @@ namespace QualaRex.WPF.Controls
         {
             Thread t = new Thread(new ParameterizedThreadStart((x) =>
             {
-                while (true)
+                while (!isClosed)
                 {
                     try
                     {
@@ -239,6 +239,7 @@ namespace QualaRex.WPF.Controls
                     }
                 }
             }));
+            t.IsBackground = true;
             t.Start();
         }
 
@@ -253,6 +254,7 @@ namespace QualaRex.WPF.Controls
         /// </summary>
         protected override void OnClosed(EventArgs e)
         {
+            isClosed = true;
             try
             {
                 if (PreClosed != null)
@@ -287,6 +289,7 @@ namespace QualaRex.WPF.Controls
         public event PropertyChangedEventHandler PropertyChanged;
 
         Thread checkThread;
+        private volatile bool isClosed = false;
         /// <summary>
         /// Checks once a minute. The sleep sits in finally, so it also runs after an error and a
         /// failing check cannot loop without pause.
@@ -295,7 +298,7 @@ namespace QualaRex.WPF.Controls
         {
             checkThread = new Thread(() =>
             {
-                while (true)
+                while (!isClosed)
                 {
                     try
                     {
@@ -335,6 +338,7 @@ namespace QualaRex.WPF.Controls
                     }
                 }
             });
+            checkThread.IsBackground = true;
             checkThread.Start();
         }
 
