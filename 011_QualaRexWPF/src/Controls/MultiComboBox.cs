@@ -154,6 +154,7 @@ namespace QualaRex.WPF.Controls
 					this.ItemsSource.CollectionChanged -= ItemsSource_CollectionChanged;
 					this.ItemsSource.CollectionChanged += ItemsSource_CollectionChanged;
 					Reset();
+					this.SetText();
 				}
 			}
 		}
@@ -162,8 +163,8 @@ namespace QualaRex.WPF.Controls
 		{
 			lock (this)
 			{
-				// Add hooks new items, Remove unhooks old ones and Reset rebuilds the set; any
-				// other action only refreshes the text.
+				// Add hooks new items, Remove unhooks old ones, Replace does both and Reset rebuilds
+				// the set; any other action only refreshes the text.
 				if (e.Action != System.Collections.Specialized.NotifyCollectionChangedAction.Add)
 				{
 					if (e.Action != System.Collections.Specialized.NotifyCollectionChangedAction.Remove)
@@ -171,6 +172,21 @@ namespace QualaRex.WPF.Controls
 						if(e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Reset)
 						{
 							Reset();
+						}
+						else if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Replace)
+						{
+							if (e.OldItems != null)
+							{
+								foreach (CheckItem<CodeName> replacedItem in e.OldItems.Cast<CheckItem<CodeName>>())
+								{
+									replacedItem.OnChanged -= CheckItem_OnChanged;
+									oldItems.Remove(replacedItem);
+								}
+							}
+							if (e.NewItems != null)
+							{
+								this.AddEvent(e.NewItems.Cast<CheckItem<CodeName>>().ToList());
+							}
 						}
 					}
 					else
