@@ -271,6 +271,7 @@ namespace QualaRex.Trade.Interaction
                     }
                 }
             }));
+            staTh.IsBackground = true;
             staTh.Start();
         }
 
