@@ -67,9 +67,16 @@ namespace QualaRex.Tests
             Assert.True(got.TryTake(out var updated, 3000));
             Assert.Equal(ActionType.Update, updated.Item1);
 
-            Context.DataContext.Add(new[] { first }, ActionType.Remove);
+            Assert.Null(Context.DataContext.Add(new[] { first, null }, ActionType.Remove)[1]);
             Assert.False(Context.DataContext.Any<KeyItem>(x => x.Id == 1));
             Context.DataContext.UnSubscribe(handler);
+        }
+
+        [Fact]
+        public void Copy_keeps_a_DateTime_member()
+        {
+            var at = new DateTime(2026, 12, 13, 11, 20, 12);
+            Assert.Equal(at, new Tuple<DateTime>(at).Copy<Tuple<DateTime>>().Item1);
         }
 
         [Fact]
