@@ -1,5 +1,5 @@
 // Stand-in for the native dalretix SDK and the trading server behind it; not the real library.
-// The entries the SWIG proxies of 006 call, one line each, public static in the shapes SWIG gives its
+// The entries the SWIG proxies of galretra call, one line each, public static in the shapes SWIG gives its
 // [DllImport]s (HandleRef for objects, int for enums, IntPtr for returned objects); the helpers
 // they use (handle table, field get/set, vectors) are in dalretix_csharpPINVOKE.cs.
 namespace galretra {
