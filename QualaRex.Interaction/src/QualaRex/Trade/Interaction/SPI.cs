@@ -243,8 +243,8 @@ namespace QualaRex.Trade.Interaction
         /// </summary>
         public override void OnPositionReport(PositionReport report)
         {
-            PositionEx balanceEx = new PositionEx(report);
-            Context.DataContext.Add(new PositionEx[] { balanceEx });
+            PositionEx positionEx = new PositionEx(report);
+            Context.DataContext.Add(new PositionEx[] { positionEx });
             APILog.Log(report);
         }
         /// <summary>
