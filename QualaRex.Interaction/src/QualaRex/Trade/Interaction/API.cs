@@ -515,19 +515,19 @@ namespace QualaRex.Trade.Interaction
             {
                 try
                 {
-                    foreach (var dir in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log", dirName)))
+                    foreach (var file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log", dirName)))
                     {
                         DateTime date;
 
                         // The first 10 characters of the file name must parse as a date. Files
                         // that don't parse are kept.
-                        if (DateTime.TryParse(new FileInfo(dir).Name.Substring(0, 10), out date))
+                        if (DateTime.TryParse(new FileInfo(file).Name.Substring(0, 10), out date))
                         {
                             // Deletes only files strictly older than 15 days. A file exactly 15
                             // days old is kept.
                             if ((DateTime.Now - date).TotalDays > 15)
                             {
-                                File.Delete(dir);
+                                File.Delete(file);
                             }
                         }
                     }
