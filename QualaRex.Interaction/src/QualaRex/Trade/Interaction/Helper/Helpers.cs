@@ -51,15 +51,15 @@ namespace QualaRex.Trade.Interaction.Helper
         /// <summary>
         /// 获取错误提示
         /// </summary>
-        /// <param name="market">交易所</param>
+        /// <param name="exchange">交易所</param>
         /// <param name="rejectNo">错误码</param>
         /// <returns></returns>
-        public static string GetErrorMsg(Exchange market, int rejectNo)
+        public static string GetErrorMsg(Exchange exchange, int rejectNo)
         {
             string msg = string.Empty;
             // Returns an empty string for an unknown exchange or code.
-            if (errorlist.ContainsKey(market) && errorlist[market].ContainsKey(rejectNo))
-                msg = errorlist[market][rejectNo];
+            if (errorlist.ContainsKey(exchange) && errorlist[exchange].ContainsKey(rejectNo))
+                msg = errorlist[exchange][rejectNo];
             return msg;
         }
 
