@@ -237,8 +237,7 @@ namespace QualaRex.Trade.Interaction
                 if (res.ManualReset.WaitOne(timeOut))
                 {
                     // Only the first reply item is returned. An empty reply gives default(T).
-                    var fst = res.Message.Cast<T>().FirstOrDefault();
-                    return fst;
+                    return res.Message.Cast<T>().FirstOrDefault();
                 }
                 else
                 {
@@ -481,9 +480,7 @@ namespace QualaRex.Trade.Interaction
 
                 if (res.ManualReset.WaitOne(timeout))
                 {
-                    var fst = res.Message.Cast<T>().FirstOrDefault();
-
-                    return fst;
+                    return res.Message.Cast<T>().FirstOrDefault();
                 }
                 else
                 {
