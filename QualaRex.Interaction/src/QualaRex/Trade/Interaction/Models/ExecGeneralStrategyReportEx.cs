@@ -109,7 +109,7 @@ namespace QualaRex.Trade.Interaction.Models
       IFunc api,
       int[] nodes)
     {
-      long RequestID = (long) API.GetRequestID();
+      long RequestID = API.GetRequestID();
       FlatBufferBuilder flatBufferBuilder = new FlatBufferBuilder(1);
       QueryExecGeneralStrategyListRequest.StartQueryExecGeneralStrategyListRequest(flatBufferBuilder);
       QueryExecGeneralStrategyListRequest.AddRequestId(flatBufferBuilder, RequestID);
@@ -124,7 +124,7 @@ namespace QualaRex.Trade.Interaction.Models
       ExecGeneralStrategyReportEx request,
       int[] nodes)
     {
-      long RequestID = (long) API.GetRequestID();
+      long RequestID = API.GetRequestID();
       FlatBufferBuilder flatBufferBuilder = new FlatBufferBuilder(1);
       // FlatBuffers strings must be created before StartExecGeneralStrategyRequest, because no
       // nested object may be built while a table is open.
@@ -167,7 +167,7 @@ namespace QualaRex.Trade.Interaction.Models
       GeneralStrategyActionType actionType,
       int[] nodes)
     {
-      long RequestID = (long) API.GetRequestID();
+      long RequestID = API.GetRequestID();
       FlatBufferBuilder flatBufferBuilder = new FlatBufferBuilder(1);
       StringOffset strategyCodeOffset = flatBufferBuilder.CreateString(report.StrategyCode);
       GeneralStrategyActionRequest.StartGeneralStrategyActionRequest(flatBufferBuilder);

@@ -26,7 +26,7 @@ namespace QualaRex.Trade.Interaction.Models
 
     public static List<GeneralStrategyEx> Query(IFunc api)
     {
-      long RequestID = (long) API.GetRequestID();
+      long RequestID = API.GetRequestID();
       FlatBufferBuilder flatBufferBuilder = new FlatBufferBuilder(1);
       QueryGeneralStrategyListRequest.StartQueryGeneralStrategyListRequest(flatBufferBuilder);
       QueryGeneralStrategyListRequest.AddRequestId(flatBufferBuilder, RequestID);

@@ -25,7 +25,7 @@ namespace QualaRex.Trade.Interaction.Models
 
     public static List<GeneralStrategyTemplateEx> Query(IFunc api)
     {
-      long RequestID = (long) API.GetRequestID();
+      long RequestID = API.GetRequestID();
       FlatBufferBuilder flatBufferBuilder = new FlatBufferBuilder(1);
       QueryGeneralStrategyTemplateRequest.StartQueryGeneralStrategyTemplateRequest(flatBufferBuilder);
       QueryGeneralStrategyTemplateRequest.AddRequestId(flatBufferBuilder, RequestID);
@@ -100,7 +100,7 @@ namespace QualaRex.Trade.Interaction.Models
     /// </summary>
     public List<GeneralStrategyTemplateEx> Action(IFunc api, DBOperation operation)
     {
-      long RequestID = (long) API.GetRequestID();
+      long RequestID = API.GetRequestID();
       FlatBufferBuilder flatBufferBuilder = new FlatBufferBuilder(1);
       Offset<GeneralStrategyTemplate> offset1 = this.GetStrategyTemplate(flatBufferBuilder);
       // The template offset must exist before the vector, and the vector before the outer table is

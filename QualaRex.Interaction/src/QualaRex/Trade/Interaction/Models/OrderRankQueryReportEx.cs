@@ -45,7 +45,7 @@ namespace QualaRex.Trade.Interaction.Models
     {
       foreach (OrderReportEx rank in rankList)
       {
-        long RequestID = (long) API.GetRequestID();
+        long RequestID = API.GetRequestID();
         FlatBufferBuilder flatBufferBuilder = new FlatBufferBuilder(1);
         StringOffset stringOffset = flatBufferBuilder.CreateString(rank.Symbol);
         OrderRankQueryRequest.StartOrderRankQueryRequest(flatBufferBuilder);

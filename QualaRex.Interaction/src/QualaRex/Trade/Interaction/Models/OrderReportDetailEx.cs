@@ -32,7 +32,7 @@ namespace QualaRex.Trade.Interaction.Models
     /// </summary>
     public static void Query(IFunc api, long account, Action<IEnumerable> callback)
     {
-      long RequestID = (long) API.GetRequestID();
+      long RequestID = API.GetRequestID();
       FlatBufferBuilder flatBufferBuilder = new FlatBufferBuilder(1);
       QueryOrderReportDetailRequest.StartQueryOrderReportDetailRequest(flatBufferBuilder);
       QueryOrderReportDetailRequest.AddRequestId(flatBufferBuilder, RequestID);
