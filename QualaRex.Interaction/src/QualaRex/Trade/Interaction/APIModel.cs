@@ -82,7 +82,7 @@ namespace QualaRex.Trade.Interaction
                 {
                     // The response handler is expected to store a List<object> in Message before
                     // setting the event; Cast<T> throws if any element is not a T.
-                    return ((List<object>) reset.Message).Cast<T>().ToList();
+                    return reset.Message.Cast<T>().ToList();
                 }
 
                 throw new TimeoutException(message.GetType().Name + " 超时!");
@@ -809,7 +809,7 @@ namespace QualaRex.Trade.Interaction
                 {
                     if (string.IsNullOrWhiteSpace(reset.Text))
                     {
-                        return ((List<object>)reset.Message).Cast<T>().ToList();
+                        return reset.Message.Cast<T>().ToList();
                     }
                     throw new Exception(reset.Text);
                 }
@@ -991,7 +991,7 @@ namespace QualaRex.Trade.Interaction
                 this.Transmit(msgType, buffer, apiType);
                 if (reset.ManualReset.WaitOne(timeout))
                 {
-                    return ((List<object>)reset.Message).Cast<T>().ToList();
+                    return reset.Message.Cast<T>().ToList();
                 }
                 else
                 {
