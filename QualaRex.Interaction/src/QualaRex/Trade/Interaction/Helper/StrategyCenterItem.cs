@@ -141,9 +141,7 @@ namespace QualaRex.Trade.Interaction.Helper
 
             }
 
-            item = CreateStrategyExecEx();
-
-            return item;
+            return CreateStrategyExecEx();
         }
 
         /// <summary>
