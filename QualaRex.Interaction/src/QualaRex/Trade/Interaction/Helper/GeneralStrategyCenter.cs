@@ -124,9 +124,9 @@ namespace QualaRex.Trade.Interaction.Helper
             return result;
         }
 
-        private void OnGeneralStrategyEx(ActionType type, GeneralStrategyEx[] arg2)
+        private void OnGeneralStrategyEx(ActionType type, GeneralStrategyEx[] strategies)
         {
-            foreach (GeneralStrategyEx item in arg2)
+            foreach (GeneralStrategyEx item in strategies)
             {
                 // The action type is ignored, so every notification is an upsert. If a batch holds
                 // two items for one exchange, the later one wins.
