@@ -102,20 +102,20 @@ namespace QualaRex.Trade.Interaction.Models
     {
       long RequestID = API.GetRequestID();
       FlatBufferBuilder flatBufferBuilder = new FlatBufferBuilder(1);
-      Offset<GeneralStrategyTemplate> offset1 = this.GetStrategyTemplate(flatBufferBuilder);
+      Offset<GeneralStrategyTemplate> templateOffset = this.GetStrategyTemplate(flatBufferBuilder);
       // The template offset must exist before the vector, and the vector before the outer table is
       // started.
-      VectorOffset offset2 = GeneralStrategyTemplateActionRequest.CreateDataVector(flatBufferBuilder, new Offset<GeneralStrategyTemplate>[1]
+      VectorOffset dataOffset = GeneralStrategyTemplateActionRequest.CreateDataVector(flatBufferBuilder, new Offset<GeneralStrategyTemplate>[1]
       {
-        offset1
+        templateOffset
       });
       GeneralStrategyTemplateActionRequest.StartGeneralStrategyTemplateActionRequest(flatBufferBuilder);
       GeneralStrategyTemplateActionRequest.AddRequestId(flatBufferBuilder, RequestID);
       GeneralStrategyTemplateActionRequest.AddUserID(flatBufferBuilder, Framework.Context.ClientID);
       GeneralStrategyTemplateActionRequest.AddOperation(flatBufferBuilder, operation);
-      GeneralStrategyTemplateActionRequest.AddData(flatBufferBuilder, offset2);
-      Offset<GeneralStrategyTemplateActionRequest> offset3 = GeneralStrategyTemplateActionRequest.EndGeneralStrategyTemplateActionRequest(flatBufferBuilder);
-      flatBufferBuilder.Finish(offset3.Value);
+      GeneralStrategyTemplateActionRequest.AddData(flatBufferBuilder, dataOffset);
+      Offset<GeneralStrategyTemplateActionRequest> requestOffset = GeneralStrategyTemplateActionRequest.EndGeneralStrategyTemplateActionRequest(flatBufferBuilder);
+      flatBufferBuilder.Finish(requestOffset.Value);
       byte[] byteArray = flatBufferBuilder.SizedByteArray();
       return api.RouteSend<GeneralStrategyTemplateEx>(RequestID, MsgType.GeneralStrategyTemplateActionRequest, byteArray, GeneralStrategyCenter.Instance.DefautNode(), 6000);
     }
