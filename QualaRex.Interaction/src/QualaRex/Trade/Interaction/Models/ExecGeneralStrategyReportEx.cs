@@ -237,15 +237,15 @@ namespace QualaRex.Trade.Interaction.Models
     internal static void GeneralStrategyActionReport(ResolveQueryMsg resolveMsg)
     {
       GeneralStrategyActionReport strategyActionReport = galretra.flat.GeneralStrategyActionReport.GetRootAsGeneralStrategyActionReport(resolveMsg.Buffer);
-      ExecGeneralStrategyReportEx items = Framework.Context.DataContext.FirstOrDefault<ExecGeneralStrategyReportEx>((Func<ExecGeneralStrategyReportEx, bool>) (x => x.StrategyExecId == strategyActionReport.StrategyExecId));
-      if (items == null)
+      ExecGeneralStrategyReportEx report = Framework.Context.DataContext.FirstOrDefault<ExecGeneralStrategyReportEx>((Func<ExecGeneralStrategyReportEx, bool>) (x => x.StrategyExecId == strategyActionReport.StrategyExecId));
+      if (report == null)
         return;
       resolveMsg.IsSuccess = true;
       resolveMsg.IsLast = true;
-      items.SetStatus(strategyActionReport.OrdStatus);
+      report.SetStatus(strategyActionReport.OrdStatus);
       resolveMsg.Publish<ExecGeneralStrategyReportEx>((IEnumerable<ExecGeneralStrategyReportEx>) new ExecGeneralStrategyReportEx[1]
       {
-        items
+        report
       });
     }
 
