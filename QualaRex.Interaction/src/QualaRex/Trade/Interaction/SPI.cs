@@ -185,7 +185,6 @@ namespace QualaRex.Trade.Interaction
         /// </summary>
         public override void OnTwoMarketTransferCash(TwoMarketTransferCashReport report)
         {
-            TwoMarketTransferCashReportEx[] reports = new TwoMarketTransferCashReportEx[1];
             TwoMarketTransferCashReportEx transferCashReport = new TwoMarketTransferCashReportEx(report);
             // A pushed transfer only updates DataContext. It completes no request.
             Context.DataContext.Add(new TwoMarketTransferCashReportEx[]{transferCashReport});
