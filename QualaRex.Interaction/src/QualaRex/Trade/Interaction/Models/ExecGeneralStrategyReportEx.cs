@@ -86,7 +86,6 @@ namespace QualaRex.Trade.Interaction.Models
           return true;
         if (this.OrdStatus == GeneralStrategyExecStatus.PENDING_CANCEL)
           return true;
-        GeneralStrategyExecStatus ordStatus = this.OrdStatus;
         return true;
       }
     }
