@@ -50,24 +50,24 @@ namespace QualaRex.Trade.Interaction.Models
         {
             // The header fields must be set before Publish so that the reply is matched to its
             // request and to its last packet.
-            galretra.flat.UnfinishedOrderReportList query = galretra.flat.UnfinishedOrderReportList.GetRootAsUnfinishedOrderReportList(resolveMsg.Buffer);
+            galretra.flat.UnfinishedOrderReportList message = galretra.flat.UnfinishedOrderReportList.GetRootAsUnfinishedOrderReportList(resolveMsg.Buffer);
 
-            resolveMsg.RequestID = query.RequestId;
-            resolveMsg.IsSuccess = query.IsSuccess;
-            resolveMsg.Text = query.Text;
-            resolveMsg.IsLast = query.IsLast;
+            resolveMsg.RequestID = message.RequestId;
+            resolveMsg.IsSuccess = message.IsSuccess;
+            resolveMsg.Text = message.Text;
+            resolveMsg.IsLast = message.IsLast;
 
-            var report = new List<UnfinishedOrderReportEx>();
+            var reports = new List<UnfinishedOrderReportEx>();
             // Get and process the Reports vector
-            for (var ReportsIndex = 0; ReportsIndex < query.ReportsLength; ReportsIndex++)
+            for (var ReportsIndex = 0; ReportsIndex < message.ReportsLength; ReportsIndex++)
             {
-                var item = query.Reports(ReportsIndex);
+                var item = message.Reports(ReportsIndex);
                 // Vector entries without a value are skipped.
                 if (item.HasValue)
-                    report.Add(new UnfinishedOrderReportEx(item.Value));
+                    reports.Add(new UnfinishedOrderReportEx(item.Value));
             }
 
-            resolveMsg.Publish(report);
+            resolveMsg.Publish(reports);
         }
 
         /// <summary>
