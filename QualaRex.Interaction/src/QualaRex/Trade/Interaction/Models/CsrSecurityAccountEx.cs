@@ -130,8 +130,8 @@ namespace QualaRex.Trade.Interaction.Models {
             Google.FlatBuffers.FlatBufferBuilder _builder = new Google.FlatBuffers.FlatBufferBuilder(1);
             galretra.flat.QueryClientSecurityAccountRequest.StartQueryClientSecurityAccountRequest(_builder);
             galretra.flat.QueryClientSecurityAccountRequest.AddRequestId(_builder, requestID);
-            var queryReport = galretra.flat.QueryClientSecurityAccountRequest.EndQueryClientSecurityAccountRequest(_builder);
-            _builder.Finish(queryReport.Value);
+            var queryRequest = galretra.flat.QueryClientSecurityAccountRequest.EndQueryClientSecurityAccountRequest(_builder);
+            _builder.Finish(queryRequest.Value);
             var buffer = _builder.SizedByteArray();
 
             // Blocks until the reply arrives or 15000 ms pass, and returns the decoded accounts.

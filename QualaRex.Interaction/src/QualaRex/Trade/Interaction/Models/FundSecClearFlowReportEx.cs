@@ -39,8 +39,8 @@ namespace QualaRex.Trade.Interaction.Models {
             QueryFundSecClearFlowRequest.StartQueryFundSecClearFlowRequest(_builder);
             QueryFundSecClearFlowRequest.AddRequestId(_builder, requestID);
             QueryFundSecClearFlowRequest.AddAccount(_builder, accountId);
-            var endReport = QueryFundSecClearFlowRequest.EndQueryFundSecClearFlowRequest(_builder);
-            _builder.Finish(endReport.Value);
+            var endRequest = QueryFundSecClearFlowRequest.EndQueryFundSecClearFlowRequest(_builder);
+            _builder.Finish(endRequest.Value);
             byte[] buffer = _builder.SizedByteArray();
 
             // Waits up to 6000 ms for the reply and returns the collected flow records.
@@ -84,8 +84,8 @@ namespace QualaRex.Trade.Interaction.Models {
             QueryFundSecClearFlowRequest.AddAccount(_builder, accountId);
             QueryFundSecClearFlowRequest.AddBeginDate(_builder, begin);
             QueryFundSecClearFlowRequest.AddEndDate(_builder, end);
-            var endReport = QueryFundSecClearFlowRequest.EndQueryFundSecClearFlowRequest(_builder);
-            _builder.Finish(endReport.Value);
+            var endRequest = QueryFundSecClearFlowRequest.EndQueryFundSecClearFlowRequest(_builder);
+            _builder.Finish(endRequest.Value);
             byte[] buffer = _builder.SizedByteArray();
 
             API.RequestWithCallback(MsgType.QueryFundSecClearFlowRequest, buffer, requestID, callback);

@@ -34,8 +34,8 @@ namespace QualaRex.Trade.Interaction.Models {
             QueryFundTransferOrderRequest.StartQueryFundTransferOrderRequest(_builder);
             QueryFundTransferOrderRequest.AddRequestId(_builder, requestID);
             QueryFundTransferOrderRequest.AddAccount(_builder, accountId);
-            var endReport = QueryFundTransferOrderRequest.EndQueryFundTransferOrderRequest(_builder);
-            _builder.Finish(endReport.Value);
+            var endRequest = QueryFundTransferOrderRequest.EndQueryFundTransferOrderRequest(_builder);
+            _builder.Finish(endRequest.Value);
             byte[] buffer = _builder.SizedByteArray();
 
             // Waits up to 6000 ms for the reply and returns the collected transfer records.
@@ -53,8 +53,8 @@ namespace QualaRex.Trade.Interaction.Models {
             QueryHistoryFundTransferOrderRequest.AddAccount(_builder, account);
             QueryHistoryFundTransferOrderRequest.AddBeginDate(_builder, beginDate);
             QueryHistoryFundTransferOrderRequest.AddEndDate(_builder, endDate);
-            var endReport = QueryHistoryFundTransferOrderRequest.EndQueryHistoryFundTransferOrderRequest(_builder);
-            _builder.Finish(endReport.Value);
+            var endRequest = QueryHistoryFundTransferOrderRequest.EndQueryHistoryFundTransferOrderRequest(_builder);
+            _builder.Finish(endRequest.Value);
             byte[] buffer = _builder.SizedByteArray();
 
             API.RequestWithCallback(MsgType.QueryHistoryFundTransferOrderRequest, buffer, requestID, callback);

@@ -27,8 +27,8 @@ namespace QualaRex.Trade.Interaction.Models {
             QueryHistoryBalanceRequest.AddAccount(_builder, account);
             QueryHistoryBalanceRequest.AddBeginDate(_builder, beginDate);
             QueryHistoryBalanceRequest.AddEndDate(_builder, endDate);
-            var endReport = QueryHistoryBalanceRequest.EndQueryHistoryBalanceRequest(_builder);
-            _builder.Finish(endReport.Value);
+            var endRequest = QueryHistoryBalanceRequest.EndQueryHistoryBalanceRequest(_builder);
+            _builder.Finish(endRequest.Value);
             byte[] buffer = _builder.SizedByteArray();
 
             API.RequestWithCallback(MsgType.QueryHistoryBalanceRequest, buffer, requestID, callback);

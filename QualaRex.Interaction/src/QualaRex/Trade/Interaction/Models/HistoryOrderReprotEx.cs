@@ -36,8 +36,8 @@ namespace QualaRex.Trade.Interaction.Models {
             QueryHistoryOrderRequest.AddAccount(_builder, account);
             QueryHistoryOrderRequest.AddBeginDate(_builder, beginDate);
             QueryHistoryOrderRequest.AddEndDate(_builder, endDate);
-            var endReport = QueryHistoryOrderRequest.EndQueryHistoryOrderRequest(_builder);
-            _builder.Finish(endReport.Value);
+            var endRequest = QueryHistoryOrderRequest.EndQueryHistoryOrderRequest(_builder);
+            _builder.Finish(endRequest.Value);
             byte[] buffer = _builder.SizedByteArray();
 
             API.RequestWithCallback(MsgType.QueryHistoryOrderRequest, buffer, requestID, callback);

@@ -25,8 +25,8 @@ namespace QualaRex.Trade.Interaction.Models {
             galretra.flat.QueryHistoryPositionRequest.AddAccount(_builder, account);
             galretra.flat.QueryHistoryPositionRequest.AddBeginDate(_builder, beginDate);
             galretra.flat.QueryHistoryPositionRequest.AddEndDate(_builder, endDate);
-            var endReport = galretra.flat.QueryHistoryPositionRequest.EndQueryHistoryPositionRequest(_builder);
-            _builder.Finish(endReport.Value);
+            var endRequest = galretra.flat.QueryHistoryPositionRequest.EndQueryHistoryPositionRequest(_builder);
+            _builder.Finish(endRequest.Value);
             byte[] buffer = _builder.SizedByteArray();
 
             API.RequestWithCallback(galretra.flat.MsgType.QueryHistoryPositionRequest, buffer, requestID, callback);

@@ -27,8 +27,8 @@ namespace QualaRex.Trade.Interaction.Models {
             QueryHistoryTradeRequest.AddAccount(_builder, account);
             QueryHistoryTradeRequest.AddBeginDate(_builder, beginDate);
             QueryHistoryTradeRequest.AddEndDate(_builder, endDate);
-            var endReport = QueryHistoryTradeRequest.EndQueryHistoryTradeRequest(_builder);
-            _builder.Finish(endReport.Value);
+            var endRequest = QueryHistoryTradeRequest.EndQueryHistoryTradeRequest(_builder);
+            _builder.Finish(endRequest.Value);
             byte[] buffer = _builder.SizedByteArray();
 
             API.RequestWithCallback(MsgType.QueryHistoryTradeRequest, buffer, requestID, callback);

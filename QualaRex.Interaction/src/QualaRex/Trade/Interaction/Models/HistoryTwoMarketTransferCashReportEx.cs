@@ -36,8 +36,8 @@ namespace QualaRex.Trade.Interaction.Models {
             QueryHistoryTmFundTransferOrderRequest.AddAccount(_builder, account);
             QueryHistoryTmFundTransferOrderRequest.AddBeginDate(_builder, beginDate);
             QueryHistoryTmFundTransferOrderRequest.AddEndDate(_builder, endDate);
-            var endReport = QueryHistoryTmFundTransferOrderRequest.EndQueryHistoryTmFundTransferOrderRequest(_builder);
-            _builder.Finish(endReport.Value);
+            var endRequest = QueryHistoryTmFundTransferOrderRequest.EndQueryHistoryTmFundTransferOrderRequest(_builder);
+            _builder.Finish(endRequest.Value);
             byte[] buffer = _builder.SizedByteArray();
 
             API.RequestWithCallback(MsgType.QueryHistoryTmFundTransferOrderRequest, buffer, requestID, callback);

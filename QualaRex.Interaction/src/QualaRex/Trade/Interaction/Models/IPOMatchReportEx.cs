@@ -29,8 +29,8 @@ namespace QualaRex.Trade.Interaction.Models {
             QueryHistoryIPOMatchRequest.StartQueryHistoryIPOMatchRequest(_builder);
             QueryHistoryIPOMatchRequest.AddRequestId(_builder, requestID);
             QueryHistoryIPOMatchRequest.AddAccount(_builder, accountId);
-            var endReport = QueryHistoryIPOMatchRequest.EndQueryHistoryIPOMatchRequest(_builder);
-            _builder.Finish(endReport.Value);
+            var endRequest = QueryHistoryIPOMatchRequest.EndQueryHistoryIPOMatchRequest(_builder);
+            _builder.Finish(endRequest.Value);
             byte[] buffer = _builder.SizedByteArray();
 
             return API.Send<IPOMatchReportEx>(MsgType.QueryHistoryIPOMatchRequest, buffer, requestID, 6000);
@@ -47,8 +47,8 @@ namespace QualaRex.Trade.Interaction.Models {
             QueryHistoryIPOMatchRequest.AddAccount(_builder, account);
             QueryHistoryIPOMatchRequest.AddBeginDate(_builder, beginDate);
             QueryHistoryIPOMatchRequest.AddEndDate(_builder, endDate);
-            var endReport = QueryHistoryIPOMatchRequest.EndQueryHistoryIPOMatchRequest(_builder);
-            _builder.Finish(endReport.Value);
+            var endRequest = QueryHistoryIPOMatchRequest.EndQueryHistoryIPOMatchRequest(_builder);
+            _builder.Finish(endRequest.Value);
             byte[] buffer = _builder.SizedByteArray();
 
             API.RequestWithCallback(MsgType.QueryHistoryIPOMatchRequest, buffer, requestID, callback);
