@@ -185,7 +185,6 @@ namespace QualaRex.Trade.Interaction
         /// </summary>
         public override void OnTwoMarketTransferCash(TwoMarketTransferCashReport report)
         {
-            TwoMarketTransferCashReportEx[] reports = new TwoMarketTransferCashReportEx[1];
             TwoMarketTransferCashReportEx transferCashReport = new TwoMarketTransferCashReportEx(report);
             // A pushed transfer only updates DataContext. It completes no request.
             Context.DataContext.Add(new TwoMarketTransferCashReportEx[]{transferCashReport});
@@ -243,8 +242,8 @@ namespace QualaRex.Trade.Interaction
         /// </summary>
         public override void OnPositionReport(PositionReport report)
         {
-            PositionEx balanceEx = new PositionEx(report);
-            Context.DataContext.Add(new PositionEx[] { balanceEx });
+            PositionEx positionEx = new PositionEx(report);
+            Context.DataContext.Add(new PositionEx[] { positionEx });
             APILog.Log(report);
         }
         /// <summary>

@@ -86,7 +86,6 @@ namespace QualaRex.Trade.Interaction.Models
           return true;
         if (this.OrdStatus == GeneralStrategyExecStatus.PENDING_CANCEL)
           return true;
-        GeneralStrategyExecStatus ordStatus = this.OrdStatus;
         return true;
       }
     }
@@ -109,7 +108,7 @@ namespace QualaRex.Trade.Interaction.Models
       IFunc api,
       int[] nodes)
     {
-      long RequestID = (long) API.GetRequestID();
+      long RequestID = API.GetRequestID();
       FlatBufferBuilder flatBufferBuilder = new FlatBufferBuilder(1);
       QueryExecGeneralStrategyListRequest.StartQueryExecGeneralStrategyListRequest(flatBufferBuilder);
       QueryExecGeneralStrategyListRequest.AddRequestId(flatBufferBuilder, RequestID);
@@ -124,7 +123,7 @@ namespace QualaRex.Trade.Interaction.Models
       ExecGeneralStrategyReportEx request,
       int[] nodes)
     {
-      long RequestID = (long) API.GetRequestID();
+      long RequestID = API.GetRequestID();
       FlatBufferBuilder flatBufferBuilder = new FlatBufferBuilder(1);
       // FlatBuffers strings must be created before StartExecGeneralStrategyRequest, because no
       // nested object may be built while a table is open.
@@ -167,7 +166,7 @@ namespace QualaRex.Trade.Interaction.Models
       GeneralStrategyActionType actionType,
       int[] nodes)
     {
-      long RequestID = (long) API.GetRequestID();
+      long RequestID = API.GetRequestID();
       FlatBufferBuilder flatBufferBuilder = new FlatBufferBuilder(1);
       StringOffset strategyCodeOffset = flatBufferBuilder.CreateString(report.StrategyCode);
       GeneralStrategyActionRequest.StartGeneralStrategyActionRequest(flatBufferBuilder);
@@ -237,15 +236,15 @@ namespace QualaRex.Trade.Interaction.Models
     internal static void GeneralStrategyActionReport(ResolveQueryMsg resolveMsg)
     {
       GeneralStrategyActionReport strategyActionReport = galretra.flat.GeneralStrategyActionReport.GetRootAsGeneralStrategyActionReport(resolveMsg.Buffer);
-      ExecGeneralStrategyReportEx items = Framework.Context.DataContext.FirstOrDefault<ExecGeneralStrategyReportEx>((Func<ExecGeneralStrategyReportEx, bool>) (x => x.StrategyExecId == strategyActionReport.StrategyExecId));
-      if (items == null)
+      ExecGeneralStrategyReportEx report = Framework.Context.DataContext.FirstOrDefault<ExecGeneralStrategyReportEx>((Func<ExecGeneralStrategyReportEx, bool>) (x => x.StrategyExecId == strategyActionReport.StrategyExecId));
+      if (report == null)
         return;
       resolveMsg.IsSuccess = true;
       resolveMsg.IsLast = true;
-      items.SetStatus(strategyActionReport.OrdStatus);
+      report.SetStatus(strategyActionReport.OrdStatus);
       resolveMsg.Publish<ExecGeneralStrategyReportEx>((IEnumerable<ExecGeneralStrategyReportEx>) new ExecGeneralStrategyReportEx[1]
       {
-        items
+        report
       });
     }
 
