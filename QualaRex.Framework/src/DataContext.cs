@@ -28,25 +28,25 @@ namespace QualaRex.Framework
         {
             //先从大字典中获取小字典=========================================================
             var type = typeof(T);//拿到当前的泛型类型
-            ConcurrentDictionary<long, object> dicxxx = null;
-            if (dataMap.TryGetValue(type, out dicxxx))
+            ConcurrentDictionary<long, object> typeMap = null;
+            if (dataMap.TryGetValue(type, out typeMap))
             {
-                return dicxxx;
+                return typeMap;
             }
             lock (this)
             {
-                dicxxx = new ConcurrentDictionary<long, object>();
+                typeMap = new ConcurrentDictionary<long, object>();
                 // TryAdd fails when another caller created the map between the first lookup and
                 // the lock; that map is returned instead.
-                if (dataMap.TryAdd(type, dicxxx))
+                if (dataMap.TryAdd(type, typeMap))
                 {
-                    return dicxxx;
+                    return typeMap;
                 }
                 else
                 {
-                    if (dataMap.TryGetValue(type, out dicxxx))
+                    if (dataMap.TryGetValue(type, out typeMap))
                     {
-                        return dicxxx;
+                        return typeMap;
                     }
                     else
                     {
@@ -157,9 +157,9 @@ namespace QualaRex.Framework
                     {
                         // The existing instance is kept and updated in place, so references
                         // already handed out see the change.
-                        var xxx = (T)d[item.Key];
-                        xxx.Set(item);
-                        result[i] = xxx;
+                        var stored = (T)d[item.Key];
+                        stored.Set(item);
+                        result[i] = stored;
                     }
                 }
             }
