@@ -349,7 +349,7 @@ namespace QualaRex.Framework
             }
             else if (d.TryAdd(item.Key, item))
             {
-                return (T)item;
+                return item;
             }
             return default(T);
         }
