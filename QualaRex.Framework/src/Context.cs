@@ -134,9 +134,9 @@ namespace QualaRex.Framework
             }
 
             string localIP = string.Empty;
-            Random r4 = new Random();
+            Random random = new Random();
             // A new port in 50000–59999 on each call; the upper bound of Next is exclusive.
-            int iport = r4.Next(50000, 60000);
+            int iport = random.Next(50000, 60000);
             string iiport = iport.ToString();
             var hostEntry = Dns.GetHostAddresses(Dns.GetHostName());
             // Only the first IPv4 address is used; LIP stays empty when there is none.

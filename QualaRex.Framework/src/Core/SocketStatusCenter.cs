@@ -36,9 +36,9 @@ namespace QualaRex.Framework.Core
             return dicts;
         }
 
-        public void OnSubscribe(params SocketStatusItem[] arg2)
+        public void OnSubscribe(params SocketStatusItem[] items)
         {
-            foreach (SocketStatusItem item in arg2)
+            foreach (SocketStatusItem item in items)
             {
                 // An existing entry keeps its object and takes only the new state, so listeners
                 // holding it see the change. Other fields of the incoming item are ignored.

@@ -66,11 +66,11 @@ namespace QualaRex.Common.Model
             {
                 return;
             }
-            foreach (var temp in finalStates)
+            foreach (var finalState in finalStates)
             {
-                if (!Dicts.ContainsKey(temp.Key))
+                if (!Dicts.ContainsKey(finalState.Key))
                 {
-                    Dicts.TryAdd(temp.Key, temp.Value);
+                    Dicts.TryAdd(finalState.Key, finalState.Value);
                 }
             }
         }
@@ -83,8 +83,8 @@ namespace QualaRex.Common.Model
         public static void Save(FinalStateType key, string value)
         {
             var final = new FinalState(key.ToString(), value);
-            var dbContext = Framework.Context.DBContext.GetTable<FinalState>();
-            dbContext.UpdateOrInsert(final);
+            var table = Framework.Context.DBContext.GetTable<FinalState>();
+            table.UpdateOrInsert(final);
             if (Dicts.ContainsKey(final.Key))
             {
                 Dicts[final.Key] = final.Value;
