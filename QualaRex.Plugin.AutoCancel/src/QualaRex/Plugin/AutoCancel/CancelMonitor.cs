@@ -73,10 +73,10 @@ namespace QualaRex.Plugin.AutoCancel
                 if (!System.IO.File.Exists(configPath)) return;
                 var config = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = configPath }, ConfigurationUserLevel.None);
                 var setting = config.AppSettings.Settings["listenPort"];
-                var ip = config.AppSettings.Settings["userName"];
+                var userNameSetting = config.AppSettings.Settings["userName"];
                 if (setting == null) return;
-                if (ip == null || !int.TryParse(setting.Value, out var port)) return;
-                userName = ip.Value;
+                if (userNameSetting == null || !int.TryParse(setting.Value, out var port)) return;
+                userName = userNameSetting.Value;
                 // 发送地址: the broadcast address unless sendAddress names another one.
                 var address = config.AppSettings.Settings["sendAddress"];
                 if (address != null) sendAddress = IPAddress.Parse(address.Value);
@@ -171,10 +171,10 @@ namespace QualaRex.Plugin.AutoCancel
         /// 撤单拒绝订单
         /// </summary>
         /// <param name="type"></param>
-        /// <param name="orderReports"></param>
-        private void OnOrderCancelReject(ActionType type, OrderCancelReject[] orderReports)
+        /// <param name="rejectReports"></param>
+        private void OnOrderCancelReject(ActionType type, OrderCancelReject[] rejectReports)
         {
-            foreach (var rejectReport in orderReports)
+            foreach (var rejectReport in rejectReports)
             {
                 if (!cancelOrderMap.TryGetValue(rejectReport.origOrderId, out var orderGuid)) { continue; }
                 var orderReport = Context.DataContext.FirstOrDefault<OrderReportEx>(rejectReport.origOrderId);

@@ -84,7 +84,7 @@ namespace QualaRex.Plugin.AutoCancel
             {
                 throw new ArgumentNullException("datagram");
             }
-            var packageEventArgs = new List<Package>();
+            var packages = new List<Package>();
             var quotient = datagram.Length / chunkLength;
             var remainder = datagram.Length % chunkLength;
             var total = quotient;
@@ -94,7 +94,7 @@ namespace QualaRex.Plugin.AutoCancel
             {
                 var bytes = new byte[chunkLength];
                 Buffer.BlockCopy(datagram, (i - 1) * chunkLength, bytes, 0, chunkLength);
-                packageEventArgs.Add(new Package(sequence, total, i, bytes, remainder));
+                packages.Add(new Package(sequence, total, i, bytes, remainder));
             }
 
             if (remainder > 0)
@@ -102,10 +102,10 @@ namespace QualaRex.Plugin.AutoCancel
                 var lastLength = datagram.Length - chunkLength * quotient;
                 var bytes = new byte[lastLength];
                 Buffer.BlockCopy(datagram, chunkLength * quotient, bytes, 0, lastLength);
-                packageEventArgs.Add(new Package(sequence, total, total, bytes, remainder));
+                packages.Add(new Package(sequence, total, total, bytes, remainder));
             }
 
-            return packageEventArgs;
+            return packages;
         }
     }
 }
