@@ -46,8 +46,7 @@ namespace GALRETRA.UI.Net.Broadcast
         {
             if (obj == null) { return default; }
             var json = JsonConvert.SerializeObject(obj, serializerSettings);
-            var bytes = Encoding.UTF8.GetBytes(json);
-            return bytes;
+            return Encoding.UTF8.GetBytes(json);
         }
 
         #endregion
