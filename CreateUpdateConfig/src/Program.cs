@@ -19,11 +19,11 @@ namespace CreateUpdateConfig
             // The walk runs before update.xml is written, so a manifest already in the folder is
             // hashed and listed like any other file.
             GetDirFiles(Environment.CurrentDirectory, _onode);
-            string tdir = Path.Combine(Environment.CurrentDirectory, "update.xml");
+            string manifestPath = Path.Combine(Environment.CurrentDirectory, "update.xml");
             // The old manifest is deleted first because FileMode.CreateNew throws if the file
             // already exists.
-            File.Delete(tdir);
-            using (Stream _fs = new FileStream(tdir, FileMode.CreateNew))
+            File.Delete(manifestPath);
+            using (Stream _fs = new FileStream(manifestPath, FileMode.CreateNew))
             {
                 XmlSerializer _sz = new XmlSerializer(typeof(AutoUpdateNode));
                 _sz.Serialize(_fs, _onode);
@@ -31,14 +31,14 @@ namespace CreateUpdateConfig
             Console.WriteLine("生成 update.xml");
         }
 
-        private static void GetDirFiles(string dirPath, AutoUpdateNode ap)
+        private static void GetDirFiles(string dirPath, AutoUpdateNode updateNode)
         {
             if (!Directory.Exists(dirPath))
             {
                 Console.WriteLine("未找到路径{0}", dirPath);
                 return;
             }
-            GetFileItems(dirPath, ap);
+            GetFileItems(dirPath, updateNode);
             string[] dirs = Directory.GetDirectories(dirPath);
             foreach (string dir in dirs)
             {
@@ -49,11 +49,11 @@ namespace CreateUpdateConfig
                 {
                     continue;
                 }
-                GetDirFiles(dir, ap);
+                GetDirFiles(dir, updateNode);
             }
         }
 
-        private static void GetFileItems(string dirPath, AutoUpdateNode ap)
+        private static void GetFileItems(string dirPath, AutoUpdateNode updateNode)
         {
             string[] files = Directory.GetFiles(dirPath);
             Console.WriteLine(string.Format("{0} 总共文件数：{0}", files.Length));
@@ -76,10 +76,10 @@ namespace CreateUpdateConfig
                     // then each backslash is doubled, so "bin\a.dll" is stored as "bin\\a.dll".
                     node.name = fileInfo.FullName.Replace(Environment.CurrentDirectory + Path.DirectorySeparatorChar, "").Replace("\\", "\\\\");
                     node.md5 = _md5;
-                    ap.files.Add(node);
+                    updateNode.files.Add(node);
                     // The updater's checksum also goes into the aversion attribute, so a client
                     // can tell whether the updater itself changed.
-                    if (fileInfo.Name == "AutoUpdate.exe") ap.aversion = _md5;
+                    if (fileInfo.Name == "AutoUpdate.exe") updateNode.aversion = _md5;
                 }
                 catch (Exception ex)
                 {
