@@ -53,13 +53,13 @@ namespace QualaRex.Framework
         /// <summary>
         /// 保持屏幕常亮
         /// </summary>
-        /// <param name="isSleep">false为调用休眠，true反之</param>
-        public static void SleepControl(bool isSleep)
+        /// <param name="keepAwake">false为调用休眠，true反之</param>
+        public static void SleepControl(bool keepAwake)
         {
             // true keeps display and system awake; false drops back to ES_CONTINUOUS alone so
             // normal idle rules apply. The state belongs to the calling thread, so clear it from
             // the thread that set it.
-            if (isSleep)
+            if (keepAwake)
             {
                 // 保持屏幕常亮
                 SetThreadExecutionState(ES_CONTINUOUS | ES_DISPLAY_REQUIRED | ES_SYSTEM_REQUIRED);
