@@ -13,10 +13,10 @@ namespace QualaRex.Framework
         {
             // An AutoResetEvent starting unsignaled: each Set releases one waiting thread and then
             // resets itself.
-            ManualReset = new AutoResetEvent(false);
+            AutoReset = new AutoResetEvent(false);
         }
 
-        public AutoResetEvent ManualReset { get; set; }
+        public AutoResetEvent AutoReset { get; set; }
         public string Text { get; set; }
         public Action<IEnumerable> Callback { get; set; }
     }

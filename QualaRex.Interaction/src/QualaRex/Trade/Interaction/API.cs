@@ -234,7 +234,7 @@ namespace QualaRex.Trade.Interaction
                 // res.
                 ResponseDicts.TryAdd(requestId, res);
                 SendAPIMessage(message);
-                if (res.ManualReset.WaitOne(timeOut))
+                if (res.AutoReset.WaitOne(timeOut))
                 {
                     // Only the first reply item is returned. An empty reply gives default(T).
                     return res.Message.Cast<T>().FirstOrDefault();
@@ -265,7 +265,7 @@ namespace QualaRex.Trade.Interaction
 
                 ResponseDicts.TryAdd(requestId, res);
                 SendAPIMessage(message);
-                if (res.ManualReset.WaitOne(timeOut))
+                if (res.AutoReset.WaitOne(timeOut))
                 {
                     return res.Message.Cast<T>().ToList();
                 }
@@ -478,7 +478,7 @@ namespace QualaRex.Trade.Interaction
                 // Send's own ResponseReset is discarded. Only res, added just above, is signalled.
                 Send(msgType, buffer, requestId, apiType);
 
-                if (res.ManualReset.WaitOne(timeout))
+                if (res.AutoReset.WaitOne(timeout))
                 {
                     return res.Message.Cast<T>().FirstOrDefault();
                 }
@@ -589,7 +589,7 @@ namespace QualaRex.Trade.Interaction
                 // Send registers nothing new, because res already holds this id.
                 Send(msgType, buffer, requestId, apiType);
 
-                if (res.ManualReset.WaitOne(timeout))
+                if (res.AutoReset.WaitOne(timeout))
                 {
                     return res.Message.Cast<T>().ToList();
                 }

@@ -78,7 +78,7 @@ namespace QualaRex.Trade.Interaction
                 // pending, so this call would then wait on a reset nobody signals.
                 this.ResponseDicts.TryAdd(requestId, reset);
                 this.SendAPIMessage(message);
-                if (reset.ManualReset.WaitOne(timeOut))
+                if (reset.AutoReset.WaitOne(timeOut))
                 {
                     // The response handler is expected to store a List<object> in Message before
                     // setting the event; Cast<T> throws if any element is not a T.
@@ -805,7 +805,7 @@ namespace QualaRex.Trade.Interaction
                 this.RouteSend(msgType, buffer, nodes);
                 // Unlike RequestListAPI and RequestList, a non-empty Text on the response is
                 // treated as a server error and thrown instead of returning data.
-                if (reset.ManualReset.WaitOne(timeOut))
+                if (reset.AutoReset.WaitOne(timeOut))
                 {
                     if (string.IsNullOrWhiteSpace(reset.Text))
                     {
@@ -989,7 +989,7 @@ namespace QualaRex.Trade.Interaction
                 // Transmit returns immediately; the wait below is what makes this call
                 // synchronous.
                 this.Transmit(msgType, buffer, apiType);
-                if (reset.ManualReset.WaitOne(timeout))
+                if (reset.AutoReset.WaitOne(timeout))
                 {
                     return reset.Message.Cast<T>().ToList();
                 }

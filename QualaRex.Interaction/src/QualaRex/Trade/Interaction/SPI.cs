@@ -261,7 +261,7 @@ namespace QualaRex.Trade.Interaction
                 if (response != null)
                 {
                     response.Message.Add(new LoginResponseEx(report));
-                    response.ManualReset.Set();
+                    response.AutoReset.Set();
                 }
             }
 
@@ -473,7 +473,7 @@ namespace QualaRex.Trade.Interaction
 
                             if (resolveMsg.IsLast)
                             {
-                                response.ManualReset.Set();
+                                response.AutoReset.Set();
 
                                 if (response.Callback != null ){
                                     response.Callback.Invoke(response.Message); 
@@ -621,7 +621,7 @@ namespace QualaRex.Trade.Interaction
                     {
                         // The event is signalled before the callback runs, so a waiting thread can
                         // resume while the callback is still running on this thread.
-                        response.ManualReset.Set();
+                        response.AutoReset.Set();
 
                         if (response.Callback != null)
                         {
