@@ -56,7 +56,7 @@ namespace CreateUpdateConfig
         private static void GetFileItems(string dirPath, AutoUpdateNode updateNode)
         {
             string[] files = Directory.GetFiles(dirPath);
-            Console.WriteLine(string.Format("{0} 总共文件数：{0}", files.Length));
+            Console.WriteLine(string.Format("{0} 总共文件数：{1}", dirPath, files.Length));
             foreach (string file in files)
             {
                 // A file that can't be read is reported and left out, and the walk goes on.
