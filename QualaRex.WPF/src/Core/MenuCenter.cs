@@ -144,9 +144,9 @@ namespace QualaRex.WPF.Core
                 if (item != null)
                 {
                     // Disposable content is disposed before its tab is removed.
-                    if (item.Content is IDisposable disher)
+                    if (item.Content is IDisposable disposable)
                     {
-                        disher.Dispose();
+                        disposable.Dispose();
                     }
                     MenuSource.Remove(item);
                 }
@@ -163,9 +163,9 @@ namespace QualaRex.WPF.Core
                     // With no selected tab, every tab is closed.
                     if (SelectedItem == null || item.MenuInfo.MenuId != SelectedItem.MenuInfo.MenuId)
                     {
-                        if (item.Content is IDisposable disher)
+                        if (item.Content is IDisposable disposable)
                         {
-                            disher.Dispose();
+                            disposable.Dispose();
                         }
                         MenuSource.Remove(item);
                     }
@@ -194,9 +194,9 @@ namespace QualaRex.WPF.Core
         {
             if (o is MenuContent mContent)
             {
-                if (mContent.Content is IDisposable disher)
+                if (mContent.Content is IDisposable disposable)
                 {
-                    disher.Dispose();
+                    disposable.Dispose();
                 }
 
                 MenuSource.Remove(mContent);
