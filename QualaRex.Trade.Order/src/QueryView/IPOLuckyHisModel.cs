@@ -37,16 +37,16 @@ namespace QualaRex.Trade.Order.QueryView
 
             IPOLuckyReportEx.QueryHistory(Account.AccountId, Utils.ToyyyyMMdd000000000(BeginDate.Value),
                 Utils.ToyyyyMMdd000000000(EndDate.Value),
-				arg2 =>
+				items =>
 				{
                     // Runs before the null check, so the delay is cleared even when no data
                     // arrives.
                     queryDelay.Delay(1);
-					if (arg2 == null)
+					if (items == null)
 						return;
 
 					// Rows are shown in the order they were returned, with no sorting.
-					WPFHelper.Invoke(() => { this.ItemsSource = Utils.ToObservableCollection(Utils.ToList<IPOLuckyReportEx>(arg2)); });
+					WPFHelper.Invoke(() => { this.ItemsSource = Utils.ToObservableCollection(Utils.ToList<IPOLuckyReportEx>(items)); });
 				});
 		}
 	}

@@ -28,18 +28,18 @@ namespace QualaRex.Trade.Order.QueryView
 				return;
 			}
 			// The result arrives in a callback, so the list is assigned through WPFHelper.Invoke.
-			HistoryBalanceEx.QueryHistory(this.Account.AccountId, this.BeginDate.Value.ToyyyyMMdd000000000(), this.EndDate.Value.ToyyyyMMdd000000000(), delegate(IEnumerable arg2)
+			HistoryBalanceEx.QueryHistory(this.Account.AccountId, this.BeginDate.Value.ToyyyyMMdd000000000(), this.EndDate.Value.ToyyyyMMdd000000000(), delegate(IEnumerable items)
 			{
 				// Runs before the null check, so it happens even when no results come back.
 				this.queryDelay.Delay(1);
-				if (arg2 == null)
+				if (items == null)
 				{
 					return;
 				}
 				WPFHelper.Invoke(delegate
 				{
 					// Newest trading day first.
-					this.ItemsSource = (from x in arg2.ToList<HistoryBalanceEx>()
+					this.ItemsSource = (from x in items.ToList<HistoryBalanceEx>()
 		                        orderby x.TradingDay descending
 		                        select x).ToObservableCollection<HistoryBalanceEx>();
 		        });

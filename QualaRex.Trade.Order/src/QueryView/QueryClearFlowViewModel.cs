@@ -28,18 +28,18 @@ namespace QualaRex.Trade.Order.QueryView
 			}
 			// The base query step runs before the history request is sent.
 			base.OnQuery(o);
-			FundSecClearFlowReportEx.QueryHistory(this.Account.AccountId, this.BeginDate.Value.ToyyyyMMdd000000000(), this.EndDate.Value.ToyyyyMMdd000000000(), delegate(IEnumerable arg2)
+			FundSecClearFlowReportEx.QueryHistory(this.Account.AccountId, this.BeginDate.Value.ToyyyyMMdd000000000(), this.EndDate.Value.ToyyyyMMdd000000000(), delegate(IEnumerable items)
 			{
 				// Runs before the null check, so it happens even when no results come back.
 				this.queryDelay.Delay(1);
-				if (arg2 == null)
+				if (items == null)
 				{
 					return;
 				}
 				WPFHelper.Invoke(delegate
 				{
 					// Newest trading day first; within a day, flows ascend by IntFlowId.
-					this.ItemsSource = (from x in arg2.ToList<FundSecClearFlowReportEx>()
+					this.ItemsSource = (from x in items.ToList<FundSecClearFlowReportEx>()
 		                        orderby x.TradingDay descending, x.IntFlowId
 		                        select x).ToObservableCollection<FundSecClearFlowReportEx>();
 		        });

@@ -40,17 +40,17 @@ namespace QualaRex.Trade.Order.QueryView
             // day too.
             HistoryTwoMarketTransferCashReportEx.QueryHistory(Account.AccountId, Utils.ToyyyyMMdd000000000(BeginDate.Value),
                 Utils.ToyyyyMMdd000000000(EndDate.Value),
-				arg2 =>
+				items =>
 				{
                     // Runs before the null check, so the delay is cleared even when no result
                     // comes back.
                     queryDelay.Delay(1);
-					if (arg2 == null)
+					if (items == null)
 						return;
 
 					// Sorted newest first; records with the same TransactTime keep a fixed order
 					// by ascending OrderId.
-					WPFHelper.Invoke(() => { this.ItemsSource = Utils.ToObservableCollection(Utils.ToList<HistoryTwoMarketTransferCashReportEx>(arg2).OrderByDescending(x => x.TransactTime).ThenBy(x => x.OrderId)); });
+					WPFHelper.Invoke(() => { this.ItemsSource = Utils.ToObservableCollection(Utils.ToList<HistoryTwoMarketTransferCashReportEx>(items).OrderByDescending(x => x.TransactTime).ThenBy(x => x.OrderId)); });
 				});
             
 		}

@@ -40,12 +40,12 @@ namespace QualaRex.Trade.Order.QueryView
 			base.OnQuery(o);
 
 			FundTransferOrderReportEx.QueryHistory(Account.AccountId, Utils.ToyyyyMMdd000000000(BeginDate.Value), Utils.ToyyyyMMdd000000000(EndDate.Value),
-				arg2 =>
+				items =>
 				{
                     // Runs before the null check, so the delay is cleared on an empty result as
                     // well.
                     queryDelay.Delay(1);
-					if (arg2 == null)
+					if (items == null)
 						return;
 
 					// The callback can arrive off the UI thread, so the grid source is replaced
@@ -54,7 +54,7 @@ namespace QualaRex.Trade.Order.QueryView
 					{
 						// Sorted newest first; equal TransactTime values are ordered by ascending
 						// OrderId so the row order is fixed.
-						this.ItemsSource = Utils.ToObservableCollection(Utils.ToList<FundTransferOrderReportEx>(arg2).OrderByDescending(x => x.TransactTime).ThenBy(x => x.OrderId));
+						this.ItemsSource = Utils.ToObservableCollection(Utils.ToList<FundTransferOrderReportEx>(items).OrderByDescending(x => x.TransactTime).ThenBy(x => x.OrderId));
 					});
 				});
 		}

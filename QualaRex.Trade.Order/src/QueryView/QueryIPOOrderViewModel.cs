@@ -19,17 +19,17 @@ namespace QualaRex.Trade.Order.QueryView
 				return;
 			}
 			base.OnQuery(o);
-			IPOOrderReportEx.QueryIPOHistory(this.Account.AccountId, this.BeginDate.Value.ToyyyyMMdd000000000(), this.EndDate.Value.ToyyyyMMdd000000000(), delegate (IEnumerable arg2)
+			IPOOrderReportEx.QueryIPOHistory(this.Account.AccountId, this.BeginDate.Value.ToyyyyMMdd000000000(), this.EndDate.Value.ToyyyyMMdd000000000(), delegate (IEnumerable items)
 			{
 				// Runs before the null check, so the query ends even when no results come back.
 				this.queryDelay.Delay(1);
-				if (arg2 == null)
+				if (items == null)
 				{
 					return;
 				}
 				WPFHelper.Invoke(delegate
 				{
-					this.ItemsSource = arg2.ToList<IPOOrderReportEx>().OrderByDescending(x => x.TradingDay).ThenByDescending(x => x.OrderTime).ToObservableCollection<IPOOrderReportEx>();
+					this.ItemsSource = items.ToList<IPOOrderReportEx>().OrderByDescending(x => x.TradingDay).ThenByDescending(x => x.OrderTime).ToObservableCollection<IPOOrderReportEx>();
 				});
 			});
 		}

@@ -19,17 +19,17 @@ namespace QualaRex.Trade.Order.QueryView
 				return;
 			}
 			base.OnQuery(o);
-			UnfinishedOrderReportEx.QueryHistory(this.Account.AccountId, this.BeginDate.Value.ToyyyyMMdd000000000(), this.EndDate.Value.ToyyyyMMdd000000000(), delegate (IEnumerable arg2)
+			UnfinishedOrderReportEx.QueryHistory(this.Account.AccountId, this.BeginDate.Value.ToyyyyMMdd000000000(), this.EndDate.Value.ToyyyyMMdd000000000(), delegate (IEnumerable items)
 			{
 				// Runs before the null check, so the query ends even when no results come back.
 				this.queryDelay.Delay(1);
-				if (arg2 == null)
+				if (items == null)
 				{
 					return;
 				}
 				WPFHelper.Invoke(delegate
 				{
-					this.ItemsSource = arg2.ToList<UnfinishedOrderReportEx>().OrderByDescending(x => x.OrderDate).ToObservableCollection<UnfinishedOrderReportEx>();
+					this.ItemsSource = items.ToList<UnfinishedOrderReportEx>().OrderByDescending(x => x.OrderDate).ToObservableCollection<UnfinishedOrderReportEx>();
 				});
 			});
 		}
