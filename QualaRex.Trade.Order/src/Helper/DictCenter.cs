@@ -50,7 +50,7 @@ namespace QualaRex.Trade.Order.Helper
             return dicts[category][name];
         }
 
-        private void OnSysDictonaryChanged(ActionType arg1, params SysDictionaryEx[] arg2)
+        private void OnSysDictonaryChanged(ActionType type, params SysDictionaryEx[] dictionaries)
         {
             // Every change notification rebuilds the whole table from DataContext, whatever the
             // action or items passed in.

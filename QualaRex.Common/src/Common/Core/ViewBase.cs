@@ -161,12 +161,12 @@ namespace QualaRex.Common.Core
             return true;
         }
 
-        protected virtual void Subscribe(ActionType arg1, T[] arg2)
+        protected virtual void Subscribe(ActionType type, T[] items)
         {
             int Count = 0;
             lock (((ICollection)newItems).SyncRoot)
             {
-                newItems.AddRange(arg2);
+                newItems.AddRange(items);
                 Count = newItems.Count;
             }
             // At 200 or more buffered items the flush runs at once. Smaller bursts are deferred
