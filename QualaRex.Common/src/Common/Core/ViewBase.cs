@@ -163,15 +163,15 @@ namespace QualaRex.Common.Core
 
         protected virtual void Subscribe(ActionType type, T[] items)
         {
-            int Count = 0;
+            int bufferedCount = 0;
             lock (((ICollection)newItems).SyncRoot)
             {
                 newItems.AddRange(items);
-                Count = newItems.Count;
+                bufferedCount = newItems.Count;
             }
             // At 200 or more buffered items the flush runs at once. Smaller bursts are deferred
             // through delayAction so they are batched.
-            if (Count >= 200)
+            if (bufferedCount >= 200)
                 OnSubscribeAction();
             else
                 delayAction.Delay(25);
