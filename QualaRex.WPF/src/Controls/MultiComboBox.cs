@@ -108,11 +108,11 @@ namespace QualaRex.WPF.Controls
 			if (items.Count <= 3)
 			{
 				comboBox.Text = string.Join(",", from x in items
-												 select x.Content.Name.ToString());
+												 select x.Content.Name);
 			}
 			else
 			{
-				comboBox.Text = items.First().Content.Name.ToString() + "...";
+				comboBox.Text = items.First().Content.Name + "...";
 			}
 		}
 
