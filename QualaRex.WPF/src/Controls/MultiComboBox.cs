@@ -49,7 +49,7 @@ namespace QualaRex.WPF.Controls
 		/// Items whose OnChanged is hooked; HashSet.Add returning false stops a second subscription
 		/// to the same item.
 		/// </summary>
-		private HashSet<CheckItem<CodeName>> oldItems = new HashSet<CheckItem<CodeName>>();
+		private HashSet<CheckItem<CodeName>> hookedItems = new HashSet<CheckItem<CodeName>>();
 
 		static MultiComboBox()
 		{
@@ -124,7 +124,7 @@ namespace QualaRex.WPF.Controls
 			}
 			foreach (CheckItem<CodeName> checkItem in items)
 			{
-				if (oldItems.Add(checkItem))
+				if (hookedItems.Add(checkItem))
 				{
 					checkItem.OnChanged += CheckItem_OnChanged;
 				}
@@ -144,8 +144,8 @@ namespace QualaRex.WPF.Controls
 				// control.
 				if (this.ItemsSource == null)
 				{
-					oldItems.ToList().ForEach(x => x.OnChanged -= CheckItem_OnChanged);
-					oldItems.Clear();
+					hookedItems.ToList().ForEach(x => x.OnChanged -= CheckItem_OnChanged);
+					hookedItems.Clear();
 				}
 				else
 				{
@@ -180,7 +180,7 @@ namespace QualaRex.WPF.Controls
 								foreach (CheckItem<CodeName> replacedItem in e.OldItems.Cast<CheckItem<CodeName>>())
 								{
 									replacedItem.OnChanged -= CheckItem_OnChanged;
-									oldItems.Remove(replacedItem);
+									hookedItems.Remove(replacedItem);
 								}
 							}
 							if (e.NewItems != null)
@@ -199,7 +199,7 @@ namespace QualaRex.WPF.Controls
 						foreach(CheckItem<CodeName> removeItem in e.OldItems.Cast<CheckItem<CodeName>>())
 						{
 							removeItem.OnChanged -= CheckItem_OnChanged;
-							oldItems.Remove(removeItem);
+							hookedItems.Remove(removeItem);
 						}
 					}
                 } else
@@ -218,8 +218,8 @@ namespace QualaRex.WPF.Controls
 		{
 			// A Reset event carries no OldItems, so every tracked item is unhooked and the current
 			// contents are hooked again.
-			this.oldItems.ToList().ForEach(x => x.OnChanged -= CheckItem_OnChanged);
-			this.oldItems.Clear();
+			this.hookedItems.ToList().ForEach(x => x.OnChanged -= CheckItem_OnChanged);
+			this.hookedItems.Clear();
 			AddEvent(ItemsSource);
 		}
 
