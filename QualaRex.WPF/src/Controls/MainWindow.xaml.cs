@@ -402,10 +402,10 @@ namespace QualaRex.WPF.Controls
                     }
                 }
 
-                var trackFolder = Path.Combine(baseFolder, "info");
-                if (Directory.Exists(trackFolder))
+                var infoFolder = Path.Combine(baseFolder, "info");
+                if (Directory.Exists(infoFolder))
                 {
-                    foreach (var item in Directory.GetFiles(trackFolder).ToList())
+                    foreach (var item in Directory.GetFiles(infoFolder).ToList())
                     {
                         var fileInfo = new FileInfo(item);
                         string name = fileInfo.Name;
