@@ -71,14 +71,14 @@ namespace QualaRex.Trade.Order
         /// </summary>
         protected override void InitData()
         {
-            var acc = Context.DataContext.Get<BalanceEx>();
-            if (acc.Count == 1)
+            var balances = Context.DataContext.Get<BalanceEx>();
+            if (balances.Count == 1)
                 gd1.RowDefinitions[0].Height = new GridLength(65);
-            else if (acc.Count == 2)
+            else if (balances.Count == 2)
                 gd1.RowDefinitions[0].Height = new GridLength(85);
-            else if (acc.Count == 3)
+            else if (balances.Count == 3)
                 gd1.RowDefinitions[0].Height = new GridLength(110);
-            else if (acc.Count == 4)
+            else if (balances.Count == 4)
                 gd1.RowDefinitions[0].Height = new GridLength(125);
             else
                 gd1.RowDefinitions[0].Height = new GridLength(150);
