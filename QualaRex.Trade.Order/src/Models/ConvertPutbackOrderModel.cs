@@ -131,9 +131,9 @@ namespace QualaRex.Trade.Order.Models
         }
 
         // 可回售债券
-        private bool CheckSecurity(QualaRex.Trade.Interaction.Models.Security securityOther)
+        private bool CheckSecurity(QualaRex.Trade.Interaction.Models.Security security)
         {
-            if (securityOther.SecurityCategory == galretra.SecurityCategory.BOND)
+            if (security.SecurityCategory == galretra.SecurityCategory.BOND)
                 return true;
 
             return false;
