@@ -161,17 +161,17 @@ namespace QualaRex.Common.Core
             return true;
         }
 
-        protected virtual void Subscribe(ActionType arg1, T[] arg2)
+        protected virtual void Subscribe(ActionType type, T[] items)
         {
-            int Count = 0;
+            int bufferedCount = 0;
             lock (((ICollection)newItems).SyncRoot)
             {
-                newItems.AddRange(arg2);
-                Count = newItems.Count;
+                newItems.AddRange(items);
+                bufferedCount = newItems.Count;
             }
             // At 200 or more buffered items the flush runs at once. Smaller bursts are deferred
             // through delayAction so they are batched.
-            if (Count >= 200)
+            if (bufferedCount >= 200)
                 OnSubscribeAction();
             else
                 delayAction.Delay(25);
