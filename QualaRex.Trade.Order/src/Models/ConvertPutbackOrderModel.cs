@@ -35,9 +35,9 @@ namespace QualaRex.Trade.Order.Models
             BusinessType = BusinessTypes.FirstOrDefault();
             StockCallback = (txt) =>
             {
-                // The match is case-sensitive and checks Symbol only; an empty txt matches every
+                // The match is case-sensitive and checks Symbol and Name; an empty txt matches every
                 // bond in the list.
-                return securities.Where(x => x.Symbol.Contains(txt) || x.Symbol.Contains(txt)).ToList<object>();
+                return securities.Where(x => x.Symbol.Contains(txt) || x.Name.Contains(txt)).ToList<object>();
             };
             // This must run before any StockCallback call, because the lambda reads the field when
             // it is called and so sees this reassigned list.

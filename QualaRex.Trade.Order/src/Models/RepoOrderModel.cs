@@ -35,7 +35,7 @@ namespace QualaRex.Trade.Order.Models
 
             StockCallback = (txt) =>
             {
-                return securities.Where(x => x.Symbol.Contains(txt) || x.Symbol.Contains(txt)).ToList();
+                return securities.Where(x => x.Symbol.Contains(txt) || x.Name.Contains(txt)).ToList();
             };
 
             // 设置获取选中项回调方法，返回为空表示属性CodeText会被设置为空
