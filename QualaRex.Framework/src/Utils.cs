@@ -128,12 +128,12 @@ namespace QualaRex.Framework
         public static string ReadFile(string fileName)
         {
             string record = string.Empty;
-            // FileShare.None fails while another process has the file open; the error is logged
-            // and an empty string returned.
+            // Another process may hold the file open; a file that can't be read is logged and an
+            // empty string returned.
             try
             {
                 //创建一个文件流
-                using (FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.None))
+                using (FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     using (StreamReader reader = new StreamReader(fileStream))
                     {
