@@ -615,7 +615,7 @@ namespace QualaRex.Trade.Interaction
                     else
                     {
                         foreach (var orignalExecId in orignalExecIds)
-                            szRequest.strategyExecIds.Add((int)orignalExecId);
+                            szRequest.strategyExecIds.Add(orignalExecId);
                     }
 
                     szRespose = SZAPI.StrategyAction(szRequest);
@@ -643,7 +643,7 @@ namespace QualaRex.Trade.Interaction
                     else
                     {
                         foreach (var orignalExecId in orignalExecIds)
-                            shRequest.strategyExecIds.Add((int)orignalExecId);
+                            shRequest.strategyExecIds.Add(orignalExecId);
                     }
                     shRespose = SHAPI.StrategyAction(shRequest);
                     if (!shRespose.IsSuccess)

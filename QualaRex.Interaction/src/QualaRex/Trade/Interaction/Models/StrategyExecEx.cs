@@ -118,10 +118,6 @@ namespace QualaRex.Trade.Interaction.Models
             return api.RequestListAPI<CommonResponse>(request.requestId, request, 6000).FirstOrDefault();
         }
 
-        /// <summary>
-        /// Each id is cast to int before it goes into the LongVector, so an id above int.MaxValue
-        /// does not arrive unchanged.
-        /// </summary>
         public static CommonResponse Action(StrategyActionType type, List<long> configIds)
         {
             StrategyActionRequest request = new StrategyActionRequest
@@ -132,8 +128,7 @@ namespace QualaRex.Trade.Interaction.Models
             };
             foreach (long id in configIds)
             {
-                // Example: the id 4294967297 becomes 1 after the cast.
-                request.strategyExecIds.Add((int)id);
+                request.strategyExecIds.Add(id);
             }
 
             request.actionType = type;
@@ -192,8 +187,7 @@ namespace QualaRex.Trade.Interaction.Models
         }
 
         /// <summary>
-        /// Single-run form of Action; it also sends the strategy code, and it casts the id to int
-        /// in the same way.
+        /// Single-run form of Action; it also sends the strategy code.
         /// </summary>
         public CommonResponse Action(StrategyActionType saType)
         {
@@ -201,7 +195,7 @@ namespace QualaRex.Trade.Interaction.Models
             {
                 requestId = API.GetRequestID(),
                 userId = Context.ClientID,
-                strategyExecIds = new LongVector() { (int)StrategyExecId },
+                strategyExecIds = new LongVector() { StrategyExecId },
                 strategyCode = StrategyCode,
                 actionType = saType,
             };
