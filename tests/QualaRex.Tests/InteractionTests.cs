@@ -114,6 +114,10 @@ namespace QualaRex.Tests
             Assert.True(TestEnv.WaitFor(() => order.RejectNo != 0));
             Assert.Equal(OrdStatus.CANCELED, order.OrderStatus);
             Assert.StartsWith("[" + order.RejectNo + "]", order.RejectTxt);
+
+            var partial = new OrderReportEx { OrderStatus = OrdStatus.NEW };
+            partial.SetOrderStatus(OrdStatus.PARTIALLY_FILLED);
+            Assert.Equal(OrdStatus.PARTIALLY_FILLED, partial.OrderStatus);
         }
 
         [Fact]

@@ -103,9 +103,9 @@ namespace QualaRex.Trade.Interaction.Models
             }
             else if (ordStatus == OrdStatus.PARTIALLY_FILLED)
             {
-                // Partial fill only replaces None or Pending_Cancel. A late partial-fill report
-                // cannot downgrade New, Filled, Canceled or Rejected.
-                if (OrderStatus == OrdStatus.UNKNOWN_STATUS || OrderStatus == OrdStatus.PENDING_CANCEL)
+                // Partial fill only replaces None, New or Pending_Cancel. A late partial-fill report
+                // cannot downgrade Filled, Canceled or Rejected.
+                if (OrderStatus == OrdStatus.UNKNOWN_STATUS || OrderStatus == OrdStatus.NEW || OrderStatus == OrdStatus.PENDING_CANCEL)
                 {
                     OrderStatus = ordStatus;
                 }
