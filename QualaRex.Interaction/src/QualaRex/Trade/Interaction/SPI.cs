@@ -57,9 +57,10 @@ namespace QualaRex.Trade.Interaction
             {
                 queryCount = (ushort)Environment.ProcessorCount;
             }
-            // With several worker threads, messages can be parsed out of order. Each request's
-            // responses are collected in a shared ResponseReset.
-            queryQueue = new AutoQueue<ResolveQueryMsg>(x => OnQueryMessage(x), AutoQueueType.Random, queryCount);
+            // Queue mode picks the worker by RequestID, which the parser fills in only later, so
+            // every message goes to the first worker and is parsed in arrival order: the pages of
+            // one response are collected in order and the last page completes it.
+            queryQueue = new AutoQueue<ResolveQueryMsg>(x => OnQueryMessage(x), AutoQueueType.Queue, queryCount);
         }
 
         public override void OnSystemError(SystemError systemError)
