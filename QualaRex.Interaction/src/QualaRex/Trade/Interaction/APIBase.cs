@@ -55,6 +55,7 @@ namespace QualaRex.Trade.Interaction
         }
         public void Callback(IEnumerable objects)
         {
+            bool isComplete;
             lock (this)
             {
                 try
@@ -72,8 +73,9 @@ namespace QualaRex.Trade.Interaction
                 {
                     count++;
                 }
+                isComplete = totalCount == count;
             }
-            if (totalCount == count)
+            if (isComplete)
             {
                 Complete();
             }
