@@ -135,8 +135,9 @@ namespace QualaRex.WPF.Controls.DataGridExt
                 return;
             }
             // SetTemplate must run first because it sets Property and creates the TextBox. Each
-            // load rebuilds the content. SetFilterContent then restores text from the owner's
-            // stored filter, and that text fires TextChanged again.
+            // load rebuilds the content. SetFilterContent then restores the text or the checked
+            // items from the owner's stored filter, and that fires TextChanged or
+            // OnSelectedChanged again.
             SetTemplate();
             SetFilterContent();
             if (Owner != null)
@@ -177,6 +178,19 @@ namespace QualaRex.WPF.Controls.DataGridExt
                     return;
                 }
                 textBox.Text = filter.Text.First();
+            }
+            else if (FilterType == DataGridFilterType.Enum)
+            {
+                // The box is rebuilt with every item checked; only the stored codes stay checked.
+                MultiComboBox multiComboBox = Content as MultiComboBox;
+                if (multiComboBox?.ItemsSource is null)
+                {
+                    return;
+                }
+                foreach (var item in multiComboBox.ItemsSource)
+                {
+                    item.IsChecked = filter.EnumItems.Contains(item.Content.Code);
+                }
             }
         }
 
